@@ -270,7 +270,7 @@ namespace ZalvaRo
                     return addPDFoverlayReturn;
                 }
 
-                Hashtable infoDictionary = new Hashtable();
+                var infoDictionary = new System.util.NullValueDictionary<string, string>();
                 infoDictionary.Add("Author", "rennovio");
                 stamperReturnProcess.MoreInfo = infoDictionary;
                 int currentPdfReaderPage = 0;
@@ -328,7 +328,7 @@ namespace ZalvaRo
                     if (cropBox.Left != 0 || cropBox.Bottom != 0)
                     {
                         cb.SaveState();
-                        cb.ConcatCTM(1, 0, 0, 1, -cropBox.Left, -cropBox.Bottom);
+                        cb.ConcatCtm(1, 0, 0, 1, -cropBox.Left, -cropBox.Bottom);
                     }
             
                     // Each branch draws the imported page with the matrix for its /Rotate value

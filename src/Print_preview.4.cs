@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Collections.Generic;
-using GradientControls;
 
 
 

@@ -11,7 +11,6 @@ using System.Linq;
 using System.Drawing.Printing;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using PDFSplit;
 using System.Xml.Schema;
 using System.IO.Compression;
 using System.Xml.XPath;

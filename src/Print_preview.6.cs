@@ -9,17 +9,14 @@ using IWshRuntimeLibrary;
 
 using System.Xml;
 using iTextSharp.text.pdf;
-using GradientControls;
 using Microsoft.Win32;
 
-using java.net;
 
 
 namespace ZalvaRo
 {
     public partial class Print_preview : Form
     {
-        private const MessageBoxOptions MessageBoxSystemModal = (MessageBoxOptions)0x1000;
 
         #region ALTATEC methods
 

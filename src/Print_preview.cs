@@ -13,7 +13,6 @@ namespace ZalvaRo {
     using System.Security.Cryptography;
     using System.Threading;
     using System.Windows.Forms;
-    using java.io;
 
     public partial class Print_preview : Form {
         MyMessageBox MyBox = new MyMessageBox();

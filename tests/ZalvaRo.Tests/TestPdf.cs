@@ -1,0 +1,49 @@
+using System.IO;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+
+namespace ZalvaRo.Tests
+{
+    /// <summary>Writes small PDFs for the tests: one page a string, each at a position in points from the top left.</summary>
+    static class TestPdf
+    {
+        public static string Make(string path, Rectangle size, params string[] pages)
+        {
+            Document document = new Document(size);
+            PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(path, FileMode.Create));
+            document.Open();
+            BaseFont font = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, false);
+            for (int i = 0; i < pages.Length; i++)
+            {
+                if (i > 0) document.NewPage();
+                PdfContentByte cb = writer.DirectContent;
+                cb.BeginText();
+                cb.SetFontAndSize(font, 11);
+                float y = 100;
+                foreach (string line in pages[i].Split('\n'))
+                {
+                    cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, line, 80, size.Height - y, 0);
+                    y += 13;
+                }
+                cb.EndText();
+            }
+            document.Close();
+            return path;
+        }
+
+        public static int PageCount(string path)
+        {
+            PdfReader reader = new PdfReader(path);
+            int n = reader.NumberOfPages;
+            reader.Close();
+            return n;
+        }
+
+        public static string TempFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "zalvaro-tests", Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+    }
+}
