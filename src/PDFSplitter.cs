@@ -30,7 +30,7 @@ namespace ZalvaRo
         /// This is looked up once when the object is created. Logging through pp needs the
         /// "print_preview" form to be open at that time.
         /// </summary>
-        private Print_preview pp = (Print_preview)Application.OpenForms["print_preview"];
+        private Print_preview pp = (Print_preview)Application.OpenForms["Print_preview"];
 
         public PDFSplitter(string splitPath)
         {
@@ -381,7 +381,7 @@ namespace ZalvaRo
         {
             try
             {
-                Print_preview preview = (Print_preview)Application.OpenForms["print_preview"];
+                Print_preview preview = (Print_preview)Application.OpenForms["Print_preview"];
 
                 preview.writetolog("Co-ordinates to look for:" + posLeft + "," + posTop + "," + sizWidth + "," + sizHeight + ", ispostcard=" + isPostcard);
 
@@ -422,7 +422,7 @@ namespace ZalvaRo
                     string[] words;
                     words = strOrigText.Split(separators);
 
-                    Print_preview pp2 = (Print_preview)Application.OpenForms["print_preview"];
+                    Print_preview pp2 = (Print_preview)Application.OpenForms["Print_preview"];
 
                     foreach (string z in words)
                     {

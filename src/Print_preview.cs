@@ -200,6 +200,7 @@ namespace ZalvaRo {
                             rennovioExtra = new rennovio_extra_wrapper(proxy);
 
                             rennovio.GetSessionOptions();
+                            MAX_SIDES = rennovio.getMaxSides();
                             initiateCountDownClocks();
                         }
                         retry = false;
@@ -520,11 +521,10 @@ namespace ZalvaRo {
                         }
                     }
 
-                    // This mask is the address image path without its "00001.jpg" suffix. Other
-                    // sides are presumably addressed by appending a zero-padded number, as the
-                    // preview file names are. For a postcard the suffix is "00002.jpg", so this
-                    // replace leaves the path unchanged.
-                    globalPreviewMask = newAddr.FullName.Replace("00001.jpg", "");
+                    // This mask is the address image path without its side number and ".jpg"
+                    // ("00002.jpg" for a postcard). Each side is found by appending its
+                    // zero-padded number, as the preview file names are.
+                    globalPreviewMask = newAddr.FullName.Replace(doc_suffix2, "");
 
                     docNamePrev = fil.FullName.Replace(".pdf", "_preview00001.jpg");
 

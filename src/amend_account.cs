@@ -97,7 +97,7 @@ namespace ZalvaRo
         /// "print_preview" and "Main_Form" forms must already be open, or these stay null and Load
         /// or the status handlers throw.
         /// </summary>
-        private Print_preview print_preview = (Print_preview)Application.OpenForms["print_preview"];
+        private Print_preview print_preview = (Print_preview)Application.OpenForms["Print_preview"];
         private Main_Form main = (Main_Form)Application.OpenForms["Main_Form"];
 		private MyMessageBox MyBox = new MyMessageBox();
 
