@@ -254,13 +254,9 @@ namespace ZalvaRo
         /// </summary>
         private bool checkForAutoSplit()
         {
-            string filepath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+            string filepath = System.IO.Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
             if (!filepath.EndsWith("\\")) filepath += "\\";
             filepath += "autosplit";
-            // This removal depends on the path still starting with "file:\" at this point, so the
-            // separator and the file name must be appended at its end, as above, and never in
-            // front.
-            filepath = filepath.Remove(0, 6);
 
             FileInfo file = new FileInfo(filepath);
 

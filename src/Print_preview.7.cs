@@ -820,7 +820,7 @@ namespace ZalvaRo
                 strLHPath = "";
             }
 
-            if (cmbstored_backgrounds.Text == "No letterheads stored") return;
+            if (cmbstored_backgrounds.Text == "No backgrounds stored") return;
 
             // Choosing "Please select" while a letterhead is shown removes it and rebuilds the
             // plain preview.
@@ -872,7 +872,7 @@ namespace ZalvaRo
                             // Split files are named from the main PDF. For example, the first
                             // split of "letter.pdf" is "lettersplit__0001.pdf". If several items
                             // are selected, the last selected one is used.
-                            pdfNameTemp = pdfName.Replace(".pdf", "").ToString() + "split__000" + (i + 1) + ".pdf";
+                            pdfNameTemp = pdfName.Replace(".pdf", "").ToString() + "split__" + (i + 1).ToString("D4") + ".pdf";
                         }
                     }
 
@@ -1012,7 +1012,7 @@ namespace ZalvaRo
                     {
                         if (lstSplit.Items[i].Selected)
                         {
-                            pdfNameTemp = pdfName.Replace(".pdf", "") + "split__000" + (i + 1) + ".pdf";
+                            pdfNameTemp = pdfName.Replace(".pdf", "") + "split__" + (i + 1).ToString("D4") + ".pdf";
                         }
                     }
 
