@@ -54,10 +54,6 @@ namespace ZalvaRo
                 {
                     new MyMessageBox().Show("There was a problem splitting this document.\n\n" + e.Message, "Splitting Exception",
                         MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, null);
-                    if (form != null)
-                    {
-                        form.Dispose();
-                    }
                     // The working copy and its previews are left in the tmp folder.
                     DirectoryInfo tmp = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + buildDetails.APP_NAME + "\\tmp\\");
                     foreach (FileInfo fi in tmp.Exists ? tmp.GetFiles() : new FileInfo[0])
