@@ -656,10 +656,9 @@ namespace ZalvaRo {
                 // removes the app config and leftover files.
                 if (args.Length > 0 && args[0] == "/u") {
                     init = 0;
-                    string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+                    string path = System.IO.Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
                     if (!path.EndsWith("\\")) path += "\\";
-                    // CodeBase is a file URI, so after GetDirectoryName the "file:\" prefix is
-                    // stripped to leave a plain local path.
+                    // CodeBase is a file URI, so its local path is taken before GetDirectoryName.
                     path = path.Replace("file:\\", "");
                     string params1 = " /VERYSILENT /SUPPRESSMSGBOXES /NORESTART";
                     FileInfo nvb = new FileInfo(path + "\\Recommended.nve");
@@ -702,7 +701,7 @@ namespace ZalvaRo {
                         }
                     }
 
-                    string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+                    string path = System.IO.Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
                     if (!path.EndsWith("\\")) path += "\\";
                     path = path.Replace("file:\\", "");
                     string sPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData).ToString() + "\\rennovio\\";
