@@ -8,8 +8,9 @@
 //   accounts.xml  the accounts, read and written on every request (Store.TopUp edits it)
 //   backgrounds/<user>/, attachments/<user>/   files uploaded by each account
 //   outbox/<user>/<nnnn>/   each posted letter: letter.pdf, options.txt, background.pdf if any
-// Balances and costs are in pence. Accounts start with no credit; invoice accounts (billing
-// method 1 and 4) post without it, the others pay each letter from their balance.
+// Balances and costs are in pence (a mail cost is answered in pounds, as the client shows it).
+// Accounts start with no credit; invoice accounts (billing method 1 and 4) post without it, the
+// others pay each letter from their balance.
 // Usage: mono RennovioServer.exe [--port 8731] [--data folder]
 using System;
 using System.Collections.Generic;
@@ -82,9 +83,11 @@ namespace RennovioServer
                 new XAttribute("print_client_version", "1.0.0"),
                 new XAttribute("max_sides", "12"),
                 new XAttribute("cutoff_times", "15:00,18:00"),
-                // entity 1 letter, 2 postcard: price of the first side by class, then each further side
-                new XElement("price", new XAttribute("entity", 1), new XAttribute("first", 85), new XAttribute("second", 66), new XAttribute("extra_side", 8)),
-                new XElement("price", new XAttribute("entity", 2), new XAttribute("first", 60), new XAttribute("second", 50), new XAttribute("extra_side", 0)),
+                // the client's entity codes, 800 mono letter, 801 colour letter, 810 postcard: price of
+                // the first sheet (two sides) by class, then each further side
+                new XElement("price", new XAttribute("entity", 800), new XAttribute("first", 85), new XAttribute("second", 66), new XAttribute("extra_side", 8)),
+                new XElement("price", new XAttribute("entity", 801), new XAttribute("first", 95), new XAttribute("second", 76), new XAttribute("extra_side", 15)),
+                new XElement("price", new XAttribute("entity", 810), new XAttribute("first", 60), new XAttribute("second", 50), new XAttribute("extra_side", 0)),
                 List("county", "Bedfordshire,Berkshire,Cambridgeshire,Cornwall,Devon,Essex,Kent,Norfolk,Surrey,Yorkshire"),
                 List("country", "United Kingdom,Ireland,France,Germany,Spain"));
         }
@@ -174,7 +177,7 @@ namespace RennovioServer
                     if (Login(store, arg("Username"), arg("Password")) == null)
                         return Reply(false, BadLogin);
                     int total = Cost(settings, int.Parse(arg("entityCode")), int.Parse(arg("documents")), int.Parse(arg("sides")), arg("nextDay") != "true");
-                    return total < 0 ? Reply(false, "Unknown entity code " + arg("entityCode") + ".") : Reply(true, null, new XAttribute("total", total));
+                    return total < 0 ? Reply(false, "Unknown entity code " + arg("entityCode") + ".") : Reply(true, null, new XAttribute("total", (total / 100m).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
                 case "ReturnLetterhead":
                     user = store.Root.Elements("account").FirstOrDefault(a => (string)a.Attribute("companyID") == arg("companyID"));
                     string letterhead = user == null ? "" : FilePath(user, "backgrounds", arg("letterhead"));
@@ -241,13 +244,14 @@ namespace RennovioServer
             return Reply(true, null, Public(user));
         }
 
-        // the first side's price by class plus each further side, for each document; -1 for an unknown entity
+        // each document's first sheet (two sides) by class, plus the further sides of all of them, as
+        // the client counts them; -1 for an unknown entity
         static int Cost(XElement settings, int entity, int documents, int sides, bool secondClass)
         {
             XElement price = settings.Elements("price").FirstOrDefault(p => (int)p.Attribute("entity") == entity);
             if (price == null)
                 return -1;
-            return documents * ((int)price.Attribute(secondClass ? "second" : "first") + Math.Max(0, sides - 1) * (int)price.Attribute("extra_side"));
+            return documents * (int)price.Attribute(secondClass ? "second" : "first") + sides * (int)price.Attribute("extra_side");
         }
 
         string Folder(XElement user, string kind)
@@ -267,7 +271,7 @@ namespace RennovioServer
             if (!text.StartsWith("%PDF"))
                 return Reply(false, "The mail item is not a PDF file.");
             int sides = Math.Max(1, Regex.Matches(text, @"/Type\s*/Page(?!s)").Count);
-            int cost = Cost(settings, 1, 1, sides, secondClass);
+            int cost = Cost(settings, options.StartsWith("pdmono=1") ? 800 : 801, 1, Math.Max(0, sides - 2), secondClass);
             int billing = (int)user.Attribute("BillingMethod");
             int balance = (int)user.Attribute("balance");
             if (billing != 1 && billing != 4)
