@@ -296,10 +296,12 @@ namespace ZalvaRo
                     bool bit_UploadSuccess;
                     bit_UploadSuccess = false;
                         String pPDF;
-                        // On a re-print, the file comes from the queue of failed indices, not from
-                        // the iterator. Dequeue removes the entry, so each failed letter is
-                        // retried only once per pass.
-                        pPDF = bSingleUpload ? pdfName : splitup[(bUploadBadFiles && qiFaledLetterIndex.Count > 0) ? qiFaledLetterIndex.Dequeue() : iTimedUploadIterator];
+                        // On a re-print, the letter comes from the queue of failed indices, and the
+                        // iterator moves to it so that its own row is marked. Dequeue removes the
+                        // entry, so each failed letter is retried only once per pass.
+                        if (bUploadBadFiles && qiFaledLetterIndex.Count > 0)
+                            iTimedUploadIterator = qiFaledLetterIndex.Dequeue();
+                        pPDF = bSingleUpload ? pdfName : splitup[iTimedUploadIterator];
                         bool bAttachMergeFail;
                         bAttachMergeFail = false;
                         String mergedFileName;
@@ -521,7 +523,7 @@ namespace ZalvaRo
                                 // items skip this block.
                                 if (bRequestedSendSelf && !bSelfSendUpload)
                                 {
-                                    bool bSelfInjectOK = sendToSelf(txtUser.Text, txtPass.Text, mergedFileName, "pdmono=" + (rdoMonochrome.Checked ? "1" : "0") + (cmbstored_backgrounds.Text != "" ? cmbstored_backgrounds.Text : ""), (this.bIsPostcard || rdoSecond.Checked), (!this.bIsPostcard && rdoMonochrome.Checked),this.bIsPostcard);
+                                    bool bSelfInjectOK = sendToSelf(txtUser.Text, txtPass.Text, mergedFileName, "pdmono=" + (rdoMonochrome.Checked ? "1" : "0") + (lHeadSelected ? lheadname : ""), (this.bIsPostcard || rdoSecond.Checked), (!this.bIsPostcard && rdoMonochrome.Checked),this.bIsPostcard);
                                     if (bSelfInjectOK)
                                     {
                                         bSelfSendUploaded = true;
@@ -696,6 +698,7 @@ namespace ZalvaRo
                                 }
                                 throw exp;
                             }
+                        }
 
                             // Once the re-print queue is empty, the iterator jumps to the end so
                             // that the next tick takes the completion branch.
@@ -705,7 +708,6 @@ namespace ZalvaRo
                                 iTimedUploadIterator = (bSingleUpload ? 1 : splitup.Length);
                                 
                             }
-                        }
                 }
                 #endregion
 

@@ -266,7 +266,8 @@ namespace ZalvaRo
                 //0. Workout Number of documents being sent
                 if (lstSplit.Items.Count > 0)
                 {
-                    numDocs = lstSplit.Items.Count;
+                    // A Re-Print sends only the failed letters in the queue.
+                    numDocs = bUploadBadFiles ? qiFaledLetterIndex.Count : lstSplit.Items.Count;
                 }
                 else
                 {
@@ -408,6 +409,7 @@ namespace ZalvaRo
                     //Count each split document and its attachments
                     foreach (ListViewItem selectedItem in lstSplit.Items)
                     {
+                        if (bUploadBadFiles && !qiFaledLetterIndex.Contains(selectedItem.Index)) continue;
                         // Each split document is counted the same way as a single main document.
                         // Its totals accumulate across all split documents.
                         mainDocTotal = getPDFPageCount(selectedItem.Name);
