@@ -860,6 +860,7 @@ namespace ZalvaRo
             this.imgList.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
             this.imgList.ImageSize = new System.Drawing.Size(16, 16);
             this.imgList.TransparentColor = System.Drawing.Color.Transparent;
+            this.imgList.Images.Add("pdf", new System.Drawing.Bitmap(16, 16));
             // 
             // btnapply_letterhead
             // 
