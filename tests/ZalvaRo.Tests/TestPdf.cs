@@ -9,6 +9,12 @@ namespace ZalvaRo.Tests
     {
         public static string Make(string path, Rectangle size, params string[] pages)
         {
+            return Make(path, size, 100, pages);
+        }
+
+        /// <summary>As Make, the first line's baseline top points from the top (160: in the envelope window).</summary>
+        public static string Make(string path, Rectangle size, float top, params string[] pages)
+        {
             Document document = new Document(size);
             PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(path, FileMode.Create));
             document.Open();
@@ -19,7 +25,7 @@ namespace ZalvaRo.Tests
                 PdfContentByte cb = writer.DirectContent;
                 cb.BeginText();
                 cb.SetFontAndSize(font, 11);
-                float y = 100;
+                float y = top;
                 foreach (string line in pages[i].Split('\n'))
                 {
                     cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, line, 80, size.Height - y, 0);
