@@ -43,11 +43,12 @@ namespace ZalvaRo
             // splitup, which PopulateSplitDocuments filled.
             bSingleUpload = lstSplit.Items.Count == 0;
 
+            // A refused logon does not stop the print: its error joins the Altatec error list shown
+            // after the run, where each letter is listed as not logged in.
             submitToAltatec = chkLinkToAltatec.Checked;
             if (submitToAltatec && !bloggedInAltatec && !logon_altatec())
             {
-                MyBox.Show("There was a problem logging on to the Altatec system.\n\n" + altatec_error + "\n\nUntick the Altatec link to print without adding notes to the patient records.", "Altatec Logon Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
-                return;
+                addErrorToAltatecNoID(altatec_error);
             }
 
             bRequestedSendSelf = proxy[AP_PROP_GRAYSCALE] == "add self";
