@@ -40,7 +40,12 @@ namespace ZalvaRo
                     form = new Print_preview(args, ref init, bPDFPrinted);
                     if (init == 1)
                     {
-                        Application.Run(form);
+                        // Not Application.Run(form): under Mono its loop ends once the nested Close()
+                        // in Print_Preview_Closing destroys the window, which cancels the fail-log
+                        // offer of Print_preview_FormClosed and leaves the loop running with no window.
+                        form.FormClosed += delegate { Application.ExitThread(); };
+                        form.Show();
+                        Application.Run();
                         init = 0;
                     }
                 }
