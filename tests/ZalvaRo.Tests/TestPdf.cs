@@ -45,5 +45,23 @@ namespace ZalvaRo.Tests
             Directory.CreateDirectory(dir);
             return dir;
         }
+
+        /// <summary>Writes one A4 page with each text at its own place, in points from the top left.</summary>
+        public static string Place(string path, params (float x, float top, string text)[] texts)
+        {
+            Document document = new Document(PageSize.A4);
+            PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(path, FileMode.Create));
+            document.Open();
+            PdfContentByte cb = writer.DirectContent;
+            cb.BeginText();
+            cb.SetFontAndSize(BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, false), 11);
+            foreach ((float x, float top, string text) in texts)
+            {
+                cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, text, x, PageSize.A4.Height - top, 0);
+            }
+            cb.EndText();
+            document.Close();
+            return path;
+        }
     }
 }
