@@ -40,7 +40,12 @@ namespace ZalvaRo
                     form = new Print_preview(args, ref init, bPDFPrinted);
                     if (init == 1)
                     {
-                        Application.Run(form);
+                        // Not Application.Run(form): under Mono its loop ends once the nested Close()
+                        // in Print_Preview_Closing destroys the window, which cancels the fail-log
+                        // offer of Print_preview_FormClosed and leaves the loop running with no window.
+                        form.FormClosed += delegate { Application.ExitThread(); };
+                        form.Show();
+                        Application.Run();
                         init = 0;
                     }
                 }
@@ -54,10 +59,6 @@ namespace ZalvaRo
                 {
                     new MyMessageBox().Show("There was a problem splitting this document.\n\n" + e.Message, "Splitting Exception",
                         MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, null);
-                    if (form != null)
-                    {
-                        form.Dispose();
-                    }
                     // The working copy and its previews are left in the tmp folder.
                     DirectoryInfo tmp = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + buildDetails.APP_NAME + "\\tmp\\");
                     foreach (FileInfo fi in tmp.Exists ? tmp.GetFiles() : new FileInfo[0])
