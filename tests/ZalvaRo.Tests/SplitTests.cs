@@ -28,8 +28,14 @@ namespace ZalvaRo.Tests
             return TestPdf.Make(Path.Combine(files, "merge.pdf"), PageSize.A4, "PATIENT LETTER 1", "side 2", "PATIENT LETTER 2", "PATIENT LETTER 3", "side 2", "side 3");
         }
 
-        // One page drawn by draw, written to a file closed here.
-        string Page(string name, iTextSharp.text.Rectangle size, Action<PdfContentByte> draw)
+        // A letter with the patient number in the box findPatientID reads and the address in the envelope window.
+        string Letter(string name, string id, params string[] address)
+        {
+            return TestPdf.Place(Path.Combine(files, name), address.Select((line, i) => (80f, 165f + 13 * i, line)).Prepend((440f, 150f, id)).ToArray());
+        }
+
+        // A letterhead: a blue band across the top of the page, written to a file closed here.
+        string Letterhead(string name, iTextSharp.text.Rectangle size)
         {
             string path = Path.Combine(files, name);
             using (FileStream output = new FileStream(path, FileMode.Create))
@@ -37,38 +43,12 @@ namespace ZalvaRo.Tests
                 iTextSharp.text.Document document = new iTextSharp.text.Document(size);
                 PdfWriter writer = PdfWriter.GetInstance(document, output);
                 document.Open();
-                draw(writer.DirectContent);
+                writer.DirectContent.SetRgbColorFill(0, 0, 255);
+                writer.DirectContent.Rectangle(0, size.Height - 70, size.Width, 70);
+                writer.DirectContent.Fill();
                 document.Close();
             }
             return path;
-        }
-
-        // A letter with the patient number in the box findPatientID reads and the address in the envelope window.
-        string Letter(string name, string id, string address)
-        {
-            return Page(name, PageSize.A4, cb =>
-            {
-                cb.BeginText();
-                cb.SetFontAndSize(BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, false), 11);
-                cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, id, 440, 842 - 150, 0);
-                string[] lines = address.Split('\n');
-                for (int i = 0; i < lines.Length; i++)
-                {
-                    cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, lines[i], 80, 842 - 165 - 13 * i, 0);
-                }
-                cb.EndText();
-            });
-        }
-
-        // A letterhead: a blue band across the top of the page.
-        string Letterhead(string name, iTextSharp.text.Rectangle size)
-        {
-            return Page(name, size, cb =>
-            {
-                cb.SetRgbColorFill(0, 0, 255);
-                cb.Rectangle(0, size.Height - 70, size.Width, 70);
-                cb.Fill();
-            });
         }
 
         void CreateAccount(decimal credit)
@@ -218,8 +198,8 @@ namespace ZalvaRo.Tests
         [Fact]
         public void ThePostcodeAndThePatientNumberAreReadFromTheirRegionsOfTheLetter()
         {
-            string good = Letter("good.pdf", "1001", "Mrs Ann Smith\n1 High Street\nLeeds\nLS1 4AB");
-            string bad = Letter("bad.pdf", "", "Mr Bob Jones\n22 Mill Lane\nYork\nYO1 77H");
+            string good = Letter("good.pdf", "1001", "Mrs Ann Smith", "1 High Street", "Leeds", "LS1 4AB");
+            string bad = Letter("bad.pdf", "", "Mr Bob Jones", "22 Mill Lane", "York", "YO1 77H");
             Ui.Run(() =>
             {
                 // the splitter logs through the open window
@@ -238,7 +218,7 @@ namespace ZalvaRo.Tests
         [Fact]
         public void OnlyPdfsAreAttachedAndOneNotA4IsMarkedAndStopsThePrintRun()
         {
-            string pdf = Letter("letter.pdf", "", "Mrs Ann Smith\n1 High Street\nLeeds\nLS1 4AB");
+            string pdf = Letter("letter.pdf", "", "Mrs Ann Smith", "1 High Street", "Leeds", "LS1 4AB");
             string leaflet = TestPdf.Make(Path.Combine(files, "leaflet.pdf"), PageSize.A4, "leaflet");
             string flyer = TestPdf.Make(Path.Combine(files, "flyer.pdf"), PageSize.A5, "flyer");
             string notes = Path.Combine(files, "notes.txt");
