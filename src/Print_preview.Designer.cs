@@ -310,7 +310,7 @@ namespace ZalvaRo
             this.pnl_secruity.Controls.Add(this.label1);
             this.pnl_secruity.Location = new System.Drawing.Point(66, 58);
             this.pnl_secruity.Name = "pnl_secruity";
-            this.pnl_secruity.Size = new System.Drawing.Size(206, 48);
+            this.pnl_secruity.Size = new System.Drawing.Size(206, 60);
             this.pnl_secruity.TabIndex = 0;
             this.pnl_secruity.Visible = false;
             // 
@@ -318,7 +318,7 @@ namespace ZalvaRo
             // 
             this.label1.Location = new System.Drawing.Point(4, 4);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(198, 40);
+            this.label1.Size = new System.Drawing.Size(198, 52);
             this.label1.TabIndex = 0;
             this.label1.Text = "Your user name and password are only sent to the rennovio web service.";
             // 
@@ -327,7 +327,7 @@ namespace ZalvaRo
             this.pctsecruitybg2.BackColor = System.Drawing.Color.Silver;
             this.pctsecruitybg2.Location = new System.Drawing.Point(64, 56);
             this.pctsecruitybg2.Name = "pctsecruitybg2";
-            this.pctsecruitybg2.Size = new System.Drawing.Size(210, 52);
+            this.pctsecruitybg2.Size = new System.Drawing.Size(210, 64);
             this.pctsecruitybg2.TabIndex = 1;
             this.pctsecruitybg2.TabStop = false;
             this.pctsecruitybg2.Visible = false;
@@ -526,9 +526,9 @@ namespace ZalvaRo
             // pnlSplit
             // 
             this.pnlSplit.Controls.Add(this.lstSplit);
-            this.pnlSplit.Location = new System.Drawing.Point(8, 56);
+            this.pnlSplit.Location = new System.Drawing.Point(8, 88);
             this.pnlSplit.Name = "pnlSplit";
-            this.pnlSplit.Size = new System.Drawing.Size(182, 110);
+            this.pnlSplit.Size = new System.Drawing.Size(264, 80);
             this.pnlSplit.TabIndex = 6;
             this.pnlSplit.Visible = false;
             // 
@@ -544,7 +544,7 @@ namespace ZalvaRo
             this.lstSplit.Location = new System.Drawing.Point(0, 0);
             this.lstSplit.MultiSelect = false;
             this.lstSplit.Name = "lstSplit";
-            this.lstSplit.Size = new System.Drawing.Size(182, 110);
+            this.lstSplit.Size = new System.Drawing.Size(264, 80);
             this.lstSplit.TabIndex = 0;
             this.lstSplit.UseCompatibleStateImageBehavior = false;
             this.lstSplit.View = System.Windows.Forms.View.Details;
@@ -558,13 +558,13 @@ namespace ZalvaRo
             // clmState
             // 
             this.clmState.Text = "State";
-            this.clmState.Width = 80;
+            this.clmState.Width = 160;
             // 
             // pnlSideCount
             // 
             this.pnlSideCount.Controls.Add(this.txtSideCount);
             this.pnlSideCount.Controls.Add(this.label4);
-            this.pnlSideCount.Location = new System.Drawing.Point(8, 84);
+            this.pnlSideCount.Location = new System.Drawing.Point(8, 88);
             this.pnlSideCount.Name = "pnlSideCount";
             this.pnlSideCount.Size = new System.Drawing.Size(264, 56);
             this.pnlSideCount.TabIndex = 5;
@@ -594,7 +594,7 @@ namespace ZalvaRo
             this.pnlKeyword.Controls.Add(this.label3);
             this.pnlKeyword.Controls.Add(this.txtSplitKeyword);
             this.pnlKeyword.Controls.Add(this.label2);
-            this.pnlKeyword.Location = new System.Drawing.Point(8, 84);
+            this.pnlKeyword.Location = new System.Drawing.Point(8, 88);
             this.pnlKeyword.Name = "pnlKeyword";
             this.pnlKeyword.Size = new System.Drawing.Size(264, 56);
             this.pnlKeyword.TabIndex = 4;
@@ -646,7 +646,7 @@ namespace ZalvaRo
             // btnSplitReset
             // 
             this.btnSplitReset.Enabled = false;
-            this.btnSplitReset.Location = new System.Drawing.Point(196, 57);
+            this.btnSplitReset.Location = new System.Drawing.Point(196, 61);
             this.btnSplitReset.Name = "btnSplitReset";
             this.btnSplitReset.Size = new System.Drawing.Size(76, 23);
             this.btnSplitReset.TabIndex = 3;
@@ -661,7 +661,7 @@ namespace ZalvaRo
             this.cmbKeywordCoords.Items.AddRange(new object[] {
             "Keyword",
             "Side count"});
-            this.cmbKeywordCoords.Location = new System.Drawing.Point(8, 58);
+            this.cmbKeywordCoords.Location = new System.Drawing.Point(8, 62);
             this.cmbKeywordCoords.Name = "cmbKeywordCoords";
             this.cmbKeywordCoords.Size = new System.Drawing.Size(110, 21);
             this.cmbKeywordCoords.TabIndex = 2;
@@ -1178,27 +1178,27 @@ namespace ZalvaRo
             // 
             // timerdelivery_option_panel
             // 
-            this.timerdelivery_option_panel.Interval = 10;
+            this.timerdelivery_option_panel.Interval = 50;
             this.timerdelivery_option_panel.Tick += new System.EventHandler(this.timerdelivery_option_panel_Tick);
             // 
             // timermail_type_panel
             // 
-            this.timermail_type_panel.Interval = 10;
+            this.timermail_type_panel.Interval = 50;
             this.timermail_type_panel.Tick += new System.EventHandler(this.timermail_type_panel_Tick);
             // 
             // timercolour_management_panel
             // 
-            this.timercolour_management_panel.Interval = 10;
+            this.timercolour_management_panel.Interval = 50;
             this.timercolour_management_panel.Tick += new System.EventHandler(this.timercolour_management_panel_Tick);
             // 
             // timerattach_file_panel
             // 
-            this.timerattach_file_panel.Interval = 10;
+            this.timerattach_file_panel.Interval = 50;
             this.timerattach_file_panel.Tick += new System.EventHandler(this.timerattach_file_panel_Tick);
             // 
             // timerapply_letterhead_panel
             // 
-            this.timerapply_letterhead_panel.Interval = 10;
+            this.timerapply_letterhead_panel.Interval = 50;
             this.timerapply_letterhead_panel.Tick += new System.EventHandler(this.timerapply_letterhead_panel_Tick);
             // 
             // Print_preview
