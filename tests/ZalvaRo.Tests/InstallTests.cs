@@ -64,7 +64,9 @@ namespace ZalvaRo.Tests
         {
             string folder = TestPdf.TempFolder();
             string pdf = TestPdf.Make(Path.Combine(TestPdf.TempFolder(), "letter.pdf"), PageSize.A4, "Mrs Ann Smith\n1 High Street", "side two");
-            // Mono builds AppSettings afresh at each read from the configuration it keeps: the setting is changed there.
+            // Mono builds AppSettings afresh at each read from the configuration it keeps (loaded at
+            // the first read): the setting is changed there.
+            Assert.Equal("", ConfigurationManager.AppSettings["saveToPath"]);
             object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             KeyValueConfigurationElement saveToPath = ((Configuration)system.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system)).AppSettings.Settings["saveToPath"];
             saveToPath.Value = folder;
