@@ -130,6 +130,7 @@ namespace ZalvaRo
                 frm.Visible = true;
                 main.pnlmain.Controls.Add(frm);
                 frm.BringToFront();
+                frm.pnl_payment_info.Visible = true;
             }
             else
             {
