@@ -2,6 +2,7 @@
 // reopen after RestartApp; "/i" and "/u": install and uninstall, handled by the constructor.
 using System;
 using System.IO;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 
 namespace ZalvaRo
@@ -14,6 +15,9 @@ namespace ZalvaRo
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
+            // Mono hands an event handler's exception to ThreadException whatever the mode (with no
+            // handler it ends the run); thrown on, it reaches Main as the mode has it on .NET.
+            Application.ThreadException += (sender, e) => ExceptionDispatchInfo.Capture(e.Exception).Throw();
 
             // init 1: show the preview; 2: open another PDF; 0: end.
             int init = args.Length > 0 && args[0] == "/a" ? 2 : 1;
