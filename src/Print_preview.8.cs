@@ -180,7 +180,14 @@ namespace ZalvaRo
             {
                 currentPage = bIsPostcard ? 2 : 1;
             }
-            pctPreview.LoadAsync(globalPreviewMask + currentPage.ToString("D5") + ".jpg");
+            try
+            {
+                pctPreview.LoadAsync(globalPreviewMask + currentPage.ToString("D5") + ".jpg");
+            }
+            catch (NotSupportedException)
+            {
+                // Mono throws where .NET ignores a load asked for while one is still running.
+            }
             label5.Text = "Side: " + currentPage + "/" + getSideCount();
             button1.Enabled = button2.Enabled = currentPage > 1;
             button3.Enabled = button4.Enabled = currentPage != pageCount;
