@@ -237,6 +237,30 @@ namespace ZalvaRo
             zoomToolTip.SetToolTip(zoomBar, "Zoom: " + (int)(zoom * 100) + "%");
         }
 
+        /// <summary>
+        /// Keeps a collapsible panel at the heights its timer sets. Mono's windows are never under 1
+        /// high and it reports a window's real height late, so a panel shown at 0 comes back 1 high
+        /// and one just closed to 0 comes back at its last step. An open panel only grows and a
+        /// closing (hidden) one only shrinks; Tag holds the last height.
+        /// </summary>
+        private void CollapsedPanel_SizeChanged(object sender, EventArgs e)
+        {
+            Panel panel = (Panel)sender;
+            int last = panel.Tag == null ? 0 : (int)panel.Tag;
+            if (panel.Height == 1)
+            {
+                panel.Height = 0;
+            }
+            else if (panel.Visible ? panel.Height < last : panel.Height > last)
+            {
+                panel.Height = last;
+            }
+            else
+            {
+                panel.Tag = panel.Height;
+            }
+        }
+
         #endregion
 
         #region Saved details

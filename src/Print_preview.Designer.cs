@@ -466,6 +466,7 @@ namespace ZalvaRo
             this.pnldelivery_options.Size = new System.Drawing.Size(275, 0);
             this.pnldelivery_options.TabIndex = 13;
             this.pnldelivery_options.Visible = false;
+            this.pnldelivery_options.SizeChanged += new System.EventHandler(this.CollapsedPanel_SizeChanged);
             // 
             // rdoSecond
             // 
@@ -522,6 +523,7 @@ namespace ZalvaRo
             this.pnlmail_type.Size = new System.Drawing.Size(275, 0);
             this.pnlmail_type.TabIndex = 15;
             this.pnlmail_type.Visible = false;
+            this.pnlmail_type.SizeChanged += new System.EventHandler(this.CollapsedPanel_SizeChanged);
             // 
             // pnlSplit
             // 
@@ -719,6 +721,7 @@ namespace ZalvaRo
             this.pnl_colour_management.Size = new System.Drawing.Size(275, 0);
             this.pnl_colour_management.TabIndex = 17;
             this.pnl_colour_management.Visible = false;
+            this.pnl_colour_management.SizeChanged += new System.EventHandler(this.CollapsedPanel_SizeChanged);
             // 
             // rdoMonochrome
             // 
@@ -772,6 +775,7 @@ namespace ZalvaRo
             this.pnl_attach_file.Size = new System.Drawing.Size(275, 0);
             this.pnl_attach_file.TabIndex = 19;
             this.pnl_attach_file.Visible = false;
+            this.pnl_attach_file.SizeChanged += new System.EventHandler(this.CollapsedPanel_SizeChanged);
             // 
             // groupBox1
             // 
@@ -892,6 +896,7 @@ namespace ZalvaRo
             this.pnl_apply_letterhead.Size = new System.Drawing.Size(275, 0);
             this.pnl_apply_letterhead.TabIndex = 21;
             this.pnl_apply_letterhead.Visible = false;
+            this.pnl_apply_letterhead.SizeChanged += new System.EventHandler(this.CollapsedPanel_SizeChanged);
             // 
             // btnCancelUploadLH
             // 
