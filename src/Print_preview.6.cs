@@ -761,6 +761,10 @@ namespace ZalvaRo
                     zoomBar.Value = zoomBar.Value + 1;
                 }
             }
+            // The bar then takes its own wheel step (under Mono the other way, undoing this one),
+            // so the step set here is put back after it.
+            int stepped = zoomBar.Value;
+            BeginInvoke(new MethodInvoker(delegate { zoomBar.Value = stepped; }));
         }
         
         /// <summary>
