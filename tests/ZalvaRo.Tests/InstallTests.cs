@@ -64,10 +64,14 @@ namespace ZalvaRo.Tests
         {
             string folder = TestPdf.TempFolder();
             string pdf = TestPdf.Make(Path.Combine(TestPdf.TempFolder(), "letter.pdf"), PageSize.A4, "Mrs Ann Smith\n1 High Street", "side two");
-            // Mono builds AppSettings afresh at each read from the configuration it keeps (loaded at
-            // the first read): the setting is changed there.
+            // Mono builds AppSettings afresh at each read from the configuration it keeps, and once a
+            // web service proxy is made it reads them through System.Web's: a configuration of the
+            // program's own kind stands in while the setting is changed there.
+            FieldInfo field = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            object kept = field.GetValue(null);
+            object system = Activator.CreateInstance(typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true);
+            field.SetValue(null, system);
             Assert.Equal("", ConfigurationManager.AppSettings["saveToPath"]);
-            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             KeyValueConfigurationElement saveToPath = ((Configuration)system.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system)).AppSettings.Settings["saveToPath"];
             saveToPath.Value = folder;
             try
@@ -87,7 +91,7 @@ namespace ZalvaRo.Tests
             }
             finally
             {
-                saveToPath.Value = "";
+                field.SetValue(null, kept);
             }
             string saved = Directory.GetFiles(folder)[0];
             Assert.EndsWith("_" + Environment.UserName + "_" + Environment.MachineName + ".pdf", saved);

@@ -50,6 +50,10 @@ namespace ZalvaRo.Tests
                 try { body(); }
                 catch (Exception e) { failure = ExceptionDispatchInfo.Capture(e); }
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+                // The windows' fonts are freed here, not by the finalizer while the next test draws:
+                // libgdiplus's fonts are not safe across threads.
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
                 done.Set();
             });
             done.WaitOne();
