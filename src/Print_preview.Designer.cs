@@ -1027,7 +1027,7 @@ namespace ZalvaRo
             // 
             this.chkLinkToAltatec.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.chkLinkToAltatec.AutoSize = true;
-            this.chkLinkToAltatec.Location = new System.Drawing.Point(480, 558);
+            this.chkLinkToAltatec.Location = new System.Drawing.Point(500, 558);
             this.chkLinkToAltatec.Name = "chkLinkToAltatec";
             this.chkLinkToAltatec.Size = new System.Drawing.Size(226, 17);
             this.chkLinkToAltatec.TabIndex = 12;
