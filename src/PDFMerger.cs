@@ -237,6 +237,7 @@ namespace ZalvaRo
             PdfReader PDFBackgroundReader = null;
             PdfStamper stamperReturnProcess = null;
             PdfReader PDFOverlayReader = null;
+            FileStream output = null;
 
             int intPDFBackgroundPageCount = 0;
             int intPDFOverlayPageCount = 0;
@@ -253,7 +254,8 @@ namespace ZalvaRo
                 // subfolder, and the folder must already exist. Replace also changes any earlier
                 // occurrence of the name in the path.
                 addPDFoverlayReturn = string.Format("{0}.withBG.pdf", strOverlayPDF.Replace(strFileOverlay, "letterhead\\" + strFileOverlay));
-                stamperReturnProcess = new PdfStamper(PDFBackgroundReader, new FileStream(addPDFoverlayReturn, FileMode.Create));
+                output = new FileStream(addPDFoverlayReturn, FileMode.Create);
+                stamperReturnProcess = new PdfStamper(PDFBackgroundReader, output);
 
                 PDFOverlayReader = new PdfReader(strOverlayPDF);
                 Rectangle olRec = PDFOverlayReader.GetPageSizeWithRotation(1);
@@ -352,6 +354,9 @@ namespace ZalvaRo
                 if (PDFOverlayReader != null) PDFOverlayReader.Close();
                 if (stamperReturnProcess != null) stamperReturnProcess.Close();
                 if (PDFBackgroundReader != null) PDFBackgroundReader.Close();
+                // iTextSharp.LGPLv2.Core's stamper leaves its output stream open, which would
+                // block the next overlay of the same document.
+                if (output != null) output.Close();
             }
 
             return addPDFoverlayReturn;

@@ -833,8 +833,10 @@ namespace ZalvaRo
                 // rather than the ".withBG.pdf" one.
                 bLetterheadSelected = false;
                 // The image is released first because Image.FromFile keeps its file locked, which
-                // would block the deletes below.
-                pctPreview.Image.Dispose();
+                // would block the deletes below. It is unassigned too, so that a repaint while a
+                // message box shows does not draw the disposed image.
+                if (pctPreview.Image != null) pctPreview.Image.Dispose();
+                pctPreview.Image = null;
 
                 foreach (KeyValuePair<int, string> currPair in DicImageList)
                 {
@@ -987,8 +989,9 @@ namespace ZalvaRo
 
             try
             {
-                //Release current image and delete cached preview images
-                pctPreview.Image.Dispose();
+                //Release and unassign current image and delete cached preview images
+                if (pctPreview.Image != null) pctPreview.Image.Dispose();
+                pctPreview.Image = null;
 
                 foreach (KeyValuePair<int, String> currPair in DicImageList)
                 {

@@ -283,7 +283,19 @@ namespace ZalvaRo.Tests
                 Assert.True(top().B > 200 && top().R < 80, "the letterhead's band again: " + top());
                 Assert.Equal(new[] { "Error: Upload was unsuccessful. Background files are required to be A4 Size and Portrait Orientation.",
                     "Success: Background successfully uploaded to rennovio.\r\n\r\nWould you like to apply the uploaded letterhead to this mailing?" }, Ui.Boxes);
-            }, DialogResult.OK, DialogResult.Yes);
+
+                // a letterhead of two sides is uploaded, but refused when it is applied
+                Ui.Find<TextBox>(form, "txtupload_new_background").Text = TestPdf.Make(Path.Combine(files, "two.pdf"), PageSize.A4, "Letterhead", "back");
+                Ui.Find<Button>(form, "btnbrowse_new_background").Text = "Upload";
+                Ui.Find<Button>(form, "btnbrowse_new_background").PerformClick();
+                Assert.Equal("Letterhead Preview Failure: Error: This letterhead comprises of more than 1 side of A4 and so cannot be used.\r\n\r\nNo letterhead preview has been created.", Ui.Boxes.Last());
+                Assert.Equal("Please select", stored.Text);
+                Assert.True(form.Enabled);
+                // a letterhead downloaded in the same second would be written over the refused one's file
+                System.Threading.Thread.Sleep(1000);
+                stored.SelectedItem = "head.pdf";
+                Assert.True(top().B > 200 && top().R < 80, "the letterhead's band after the refusal: " + top());
+            }, DialogResult.OK, DialogResult.Yes, DialogResult.Yes);
         }
     }
 }
