@@ -433,6 +433,7 @@ namespace ZalvaRo
                         {
                             int lastAttachIndex = lstAttach.Items.Count - 1;
                             int attCount = 0;
+                            int letterAttachStart = attachDocsTotal;
 
                             // The attachments are added once for every split document, because
                             // each split letter carries the full attachment set.
@@ -448,7 +449,8 @@ namespace ZalvaRo
                                     return vals;
                                 }
 
-                                if (attachDocsTotal % 2 == 1 && chkAttNewSheet.Checked && attachItem.Index != lastAttachIndex)
+                                // The padding is decided by this letter's own attachment sides.
+                                if ((attachDocsTotal - letterAttachStart) % 2 == 1 && chkAttNewSheet.Checked && attachItem.Index != lastAttachIndex)
                                 {
                                     attachDocsTotal++;
                                 }

@@ -136,9 +136,11 @@ namespace ZalvaRo.Tests
         }
 
         [Fact]
-        public void ASideCountSplitMakesLettersOfThatManySides()
+        public void ASideCountSplitMakesLettersOfThatManySidesQuotedAsTheServiceChargesThemWithAttachmentsOnNewSheets()
         {
-            string pdf = Merge();
+            string pdf = TestPdf.Make(Path.Combine(files, "merge.pdf"), PageSize.A4, 160, "Mr A Brown\n1 Road\nLeeds\nLS1 4AB", "2", "3", "4", "Mr B Green\n2 Road\nYork\nYO1 7HH", "2");
+            string two = TestPdf.Make(Path.Combine(files, "two.pdf"), PageSize.A4, "a", "b"), one = TestPdf.Make(Path.Combine(files, "one.pdf"), PageSize.A4, "c");
+            CreateAccount(5m);
             Ui.Run(() =>
             {
                 Print_preview form = Open(pdf);
@@ -147,7 +149,19 @@ namespace ZalvaRo.Tests
                 Split(form, "4");
 
                 Assert.Equal(new[] { 4, 2 }, Letters(form));
-            });
+
+                // each letter is padded to a new sheet before each attachment but the last: 7 and 5 sides
+                ListView attached = Ui.Find<ListView>(form, "lstAttach");
+                attached.Items.Add(two, "two.pdf", 0);
+                attached.Items.Add(one, "one.pdf", 0);
+                Ui.Find<CheckBox>(form, "chkAttNewSheet").Checked = true;
+                Ui.Find<Button>(form, "btnPrint").PerformClick();
+                Assert.True(Ui.Until(() => form.IsDisposed));
+            }, DialogResult.Yes);
+            string[][] sent = Directory.GetDirectories(Path.Combine(server.DataDir, "outbox", user)).Select(d => File.ReadAllLines(Path.Combine(d, "options.txt"))).ToArray();
+            Assert.Equal(new[] { "sides=7", "sides=5" }, sent.Select(o => o.Single(l => l.StartsWith("sides="))));
+            decimal charged = sent.Sum(o => decimal.Parse(o.Single(l => l.StartsWith("cost=")).Substring(5))) / 100;
+            Assert.Equal("Confirm Cost: The cost of this mailing is £" + charged.ToString("0.00") + ".\n\nWould you like to print and post it?", Ui.Boxes.First());
         }
 
         [Fact]
