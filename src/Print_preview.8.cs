@@ -335,10 +335,14 @@ namespace ZalvaRo
         }
 
         /// <summary>
-        /// Saves the login u/p with the settings in proxy (stage3 sets proxy first).
+        /// Saves the login u/p with the settings in proxy (stage3 sets proxy first), and keeps un,
+        /// pw and emptyunpass equal to the saved login.
         /// </summary>
         public void SaveDetails(string u, string p)
         {
+            un = u;
+            pw = p;
+            emptyunpass = u.Length == 0 || p.Length == 0;
             Directory.CreateDirectory(Path.GetDirectoryName(new FileInfo(DetailsFile()).FullName));
             using (Aes aes = DetailsCipher())
             using (FileStream fs = File.Create(new FileInfo(DetailsFile()).FullName))

@@ -215,6 +215,14 @@ namespace ZalvaRo.Tests
                 });
 
                 Assert.Equal("Newpass456", (string)Account().Attribute("Password"));
+                // My Account opened again shows the new password, and its Save keeps it
+                Modal(Ui.Find<Button>(form, "btnMyAccount"), "Main_Form", main =>
+                {
+                    Assert.Equal("Newpass456", Ui.Find<TextBox>(main, "txtpassword2").Text);
+                    Ui.Find<Button>(main, "btnsave").PerformClick();
+                    Assert.False(Ui.Find<Form>(main, "amend_account").IsDisposed);
+                    main.Close();
+                });
                 form.ReadDetails();
                 Assert.Equal("Newpass456", form.pw);
             });
