@@ -51,7 +51,9 @@ namespace ZalvaRo
                 addErrorToAltatecNoID(altatec_error);
             }
 
-            bRequestedSendSelf = proxy[AP_PROP_GRAYSCALE] == "add self";
+            // A copy already sent this session is neither quoted nor sent again; one that was not
+            // sent goes with this run.
+            bRequestedSendSelf = proxy[AP_PROP_GRAYSCALE] == "add self" && !bSelfSendUploaded;
 
             // Only a stored background counts, not the combo's "Please select" or "No backgrounds
             // stored" entries.
@@ -93,6 +95,8 @@ namespace ZalvaRo
             bUploadError = false;
             bAttachError = false;
             bPostCodeError = false;
+            bSelfSendUpload = false;
+            bSelfSendError = false;
             bTimedUploadProcessing = false;
             iTimedUploadIterator = 0;
             bTimedUpload = true;

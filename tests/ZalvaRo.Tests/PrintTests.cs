@@ -190,24 +190,35 @@ namespace ZalvaRo.Tests
         }
 
         [Fact]
-        public void ASplitRunSendsOneCopyToTheSendersOwnAddressWithoutAPlaceholderLetterhead()
+        public void ASplitRunSendsOneCopyToTheSendersOwnAddressWithoutAPlaceholderLetterheadOnceItsCreditAllows()
         {
             string pdf = Pdf("merge.pdf", "Mr A Brown\n1 Road\nLeeds\nLS1 4AB", "Mr B Green\n2 Road\nYork\nYO1 7HH");
             StoreLetterhead();
+            Func<string, string> quote = cost => "Confirm Cost: The cost of this mailing is £" + cost + ".\n\nWould you like to print and post it?";
             Ui.Run(() =>
             {
-                Print_preview form = Open(pdf, 5m);
+                // no credit: the copy and both letters are refused
+                Print_preview form = Open(pdf, 0m);
                 form.proxy[19] = "add self";
                 form.proxy[20] = "Dr Ann Lee\nThe Surgery\n1 High Street\n\nBedford\nMK40 1AA";
                 Assert.Equal("Please select", LoadLetterheads(form).Text);
                 Split(form);
-
                 Print(form);
+                Assert.Equal("Self Send Error: There was an error when uploading your send to self letter.", Ui.Boxes.Last());
 
+                // credit for the copy and the first letter: the copy goes with the Re-Print
+                RennovioServer.Store.TopUp(server.DataDir, user, 1.32m);
+                Print(form);
                 Assert.Equal("Self Send Confirmation: Your send to self letter was sent successfully.", Ui.Boxes.Last());
-            }, DialogResult.Yes);
+
+                // the copy already sent is neither quoted nor sent again
+                RennovioServer.Store.TopUp(server.DataDir, user, 5m);
+                Print(form);
+                Assert.Equal(new[] { quote("1.98"), quote("1.98"), quote("0.66") }, Ui.Boxes.Where(b => b.StartsWith("Confirm Cost")));
+            }, DialogResult.Yes, DialogResult.OK, DialogResult.OK, DialogResult.Yes, DialogResult.OK, DialogResult.OK, DialogResult.Yes);
             string[][] sent = Outbox().Select(d => File.ReadAllLines(Path.Combine(d, "options.txt"))).ToArray();
             Assert.Equal(3, sent.Length);
+            Assert.Equal(198, sent.Sum(o => int.Parse(o.Single(l => l.StartsWith("cost=")).Substring(5))));
             string[] self = sent.Single(o => o.Contains("call=SendToSelf"));
             Assert.Contains("address=Dr Ann Lee The Surgery, 1 High Street, Bedford, MK40 1AA", self);
             Assert.Contains("background=", self);
