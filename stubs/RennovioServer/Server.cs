@@ -6,7 +6,7 @@
 //   settings.xml  session options, price table, county and country lists (defaults written on
 //                 first start, read on every request)
 //   accounts.xml  the accounts, read and written on every request (Store.TopUp edits it)
-//   backgrounds/<user>/, attachments/<user>/   files uploaded by each account
+//   backgrounds/<user>/   letterheads uploaded by each account
 //   outbox/<user>/<nnnn>/   each posted letter: letter.pdf, options.txt, background.pdf if any
 // Balances and costs are in pence (a mail cost is answered in pounds, as the client shows it).
 // Accounts start with no credit; invoice accounts (billing method 1 and 4) post without it, the
@@ -126,6 +126,7 @@ namespace RennovioServer
                 XDocument doc = new XDocument(new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap), new XElement(Soap + "Body", body)));
                 byte[] bytes = Encoding.UTF8.GetBytes(doc.Declaration + doc.ToString(SaveOptions.DisableFormatting));
                 ctx.Response.ContentType = "text/xml; charset=utf-8";
+                ctx.Response.KeepAlive = false;     // no call reuses a connection the listener closes when idle
                 ctx.Response.ContentLength64 = bytes.Length;
                 ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 ctx.Response.Close();
@@ -138,7 +139,6 @@ namespace RennovioServer
             XElement settings = XElement.Load(Path.Combine(data, "settings.xml"));
             XDocument store = Store.Load(data);
             XElement user = session != null && sessions.ContainsKey(session) ? Store.Find(store, sessions[session]) : null;
-            string folder;
             switch (method)
             {
                 case "GetServerTime":
@@ -167,7 +167,7 @@ namespace RennovioServer
                         return Reply(false, "The username '" + arg("Username") + "' is already taken.");
                     int next = store.Root.Elements("account").Count() + 1;
                     user = new XElement("account", new XAttribute("Username", arg("Username")), new XAttribute("userID", next), new XAttribute("companyID", next),
-                        new XAttribute("userstatusID", 3), new XAttribute("HeardAbout", arg("HeardAbout")), new XAttribute("balance", 0));
+                        new XAttribute("userstatusID", 3), new XAttribute("HeardAbout", arg("HeardAbout")), new XAttribute("balance", 0), new XAttribute("BillingMethod", 2));
                     store.Root.Add(user);
                     return Amend(store, user, arg);
                 case "UpdateAccount":
@@ -198,22 +198,12 @@ namespace RennovioServer
                 case "ProcessPrintReadyPDF":
                     return Post(settings, store, user, method, Convert.FromBase64String(arg("fileData")), arg("backgroundFilename"), arg("is2DayService") == "true", null);
                 case "UpdateBackground":
-                case "UpdateAttachment":
-                    folder = method == "UpdateBackground" ? "backgrounds" : "attachments";
-                    Directory.CreateDirectory(Folder(user, folder));
-                    File.WriteAllBytes(FilePath(user, folder, arg("filename")), Convert.FromBase64String(arg("fileData")));
+                    Directory.CreateDirectory(Folder(user, "backgrounds"));
+                    File.WriteAllBytes(FilePath(user, "backgrounds", arg("filename")), Convert.FromBase64String(arg("fileData")));
                     return Reply(true, null);
                 case "ListBackgrounds":
-                case "ListAttachments":
-                    folder = Folder(user, method == "ListBackgrounds" ? "backgrounds" : "attachments");
+                    string folder = Folder(user, "backgrounds");
                     return Reply(true, null, Directory.Exists(folder) ? Directory.GetFiles(folder).OrderBy(f => f).Select(f => new XElement(Ns + "file", new XAttribute("name", Path.GetFileName(f)))) : null);
-                case "DeleteBackground":
-                case "DeleteAttachment":
-                    string file = FilePath(user, method == "DeleteBackground" ? "backgrounds" : "attachments", arg("filename"));
-                    if (!File.Exists(file))
-                        return Reply(false, "No file named '" + arg("filename") + "' is stored.");
-                    File.Delete(file);
-                    return Reply(true, null);
             }
             throw new InvalidOperationException("Unknown method " + method);
         }
@@ -238,7 +228,8 @@ namespace RennovioServer
         {
             if (arg("Password") != "")
                 user.SetAttributeValue("Password", arg("Password"));
-            foreach (string field in Fields)
+            // an invoice method (1 or 4) sent by a call leaves the account's own
+            foreach (string field in Fields.Where(f => f != "BillingMethod" || (arg(f) != "1" && arg(f) != "4")))
                 user.SetAttributeValue(field, arg(field));
             Store.Save(data, store);
             return Reply(true, null, Public(user));
@@ -271,7 +262,9 @@ namespace RennovioServer
             if (!text.StartsWith("%PDF"))
                 return Reply(false, "The mail item is not a PDF file.");
             int sides = Math.Max(1, Regex.Matches(text, @"/Type\s*/Page(?!s)").Count);
-            int cost = Cost(settings, options.StartsWith("pdmono=1") ? 800 : 801, 1, Math.Max(0, sides - 2), secondClass);
+            // a postcard (648 x 432 points) under 810, as the client quotes it
+            int entity = Regex.IsMatch(text, @"/MediaBox\s*\[\s*0\s+0\s+648(\.0*)?\s+432(\.0*)?\s*\]") ? 810 : options.StartsWith("pdmono=1") ? 800 : 801;
+            int cost = Cost(settings, entity, 1, Math.Max(0, sides - 2), secondClass);
             int billing = (int)user.Attribute("BillingMethod");
             int balance = (int)user.Attribute("balance");
             if (billing != 1 && billing != 4)
@@ -327,6 +320,14 @@ namespace RennovioServer
             XDocument store = Load(dataDir);
             XElement user = Find(store, username);
             user.SetAttributeValue("balance", (int)user.Attribute("balance") + (int)Math.Round(pounds * 100));
+            Save(dataDir, store);
+        }
+
+        // makes the account an invoice account, which posts without credit
+        public static void Invoice(string dataDir, string username)
+        {
+            XDocument store = Load(dataDir);
+            Find(store, username).SetAttributeValue("BillingMethod", 1);
             Save(dataDir, store);
         }
     }

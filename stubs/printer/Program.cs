@@ -1,10 +1,9 @@
 // Stands in for the virtual PDF printer's installer (printer.exe), which cannot be had. It
 // "installs" the printer it is asked for by recording it in printers.txt beside itself: a
 // "[printer name]" line, then the time and every option given ("/Name=value" or "/SWITCH"), one a
-// line. With /NoInstallIfExists a printer already recorded is left as it is.
+// line.
 using System;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 
 namespace printer
@@ -23,14 +22,9 @@ namespace printer
             // The client starts this with a backslash path; they are this system's separators.
             string exe = Assembly.GetEntryAssembly().Location.Replace('\\', Path.DirectorySeparatorChar);
             string file = Path.Combine(Path.GetDirectoryName(exe), "printers.txt");
-            string header = "[" + printerName + "]";
-            bool exists = File.Exists(file) && File.ReadAllLines(file).Contains(header);
-            if (exists && args.Any(a => a.Equals("/NoInstallIfExists", StringComparison.OrdinalIgnoreCase)))
-                return 0;
-
             using (StreamWriter w = File.AppendText(file))
             {
-                w.WriteLine(header);
+                w.WriteLine("[" + printerName + "]");
                 w.WriteLine("Installed=" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                 foreach (string a in args)
                     w.WriteLine(a.TrimStart('/'));

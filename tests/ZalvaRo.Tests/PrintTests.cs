@@ -83,7 +83,8 @@ namespace ZalvaRo.Tests
         {
             string letter = Pdf("letter.pdf", "Mrs Ann Smith\nLeeds\nLS1 4AB"), other = Pdf("other.pdf", "Mr B Green\nYork\nYO1 7HH");
             string invoice = "inv" + user;
-            new rennovio_extra_wrapper(NoProxy).createAccount(invoice, "secret", "Ann", "Lee", "1", "a@example.com", "", "1 Road", "", "", "York", 1, "YO1 7HH", 1, 1, "Web");
+            new rennovio_extra_wrapper(NoProxy).createAccount(invoice, "secret", "Ann", "Lee", "1", "a@example.com", "", "1 Road", "", "", "York", 1, "YO1 7HH", 1, 2, "Web");
+            RennovioServer.Store.Invoice(server.DataDir, invoice);
             Ui.Run(() =>
             {
                 Print_preview form = Open(letter, 5m);
