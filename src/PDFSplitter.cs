@@ -28,7 +28,7 @@ namespace ZalvaRo
 
         /// <summary>
         /// This is looked up once when the object is created. Logging through pp needs the
-        /// "print_preview" form to be open at that time.
+        /// "Print_preview" form to be open at that time.
         /// </summary>
         private Print_preview pp = (Print_preview)Application.OpenForms["Print_preview"];
 

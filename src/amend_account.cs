@@ -94,7 +94,7 @@ namespace ZalvaRo
 
         /// <summary>
         /// Both lookups run when the field initialisers run, before the constructor body. The
-        /// "print_preview" and "Main_Form" forms must already be open, or these stay null and Load
+        /// "Print_preview" and "Main_Form" forms must already be open, or these stay null and Load
         /// or the status handlers throw.
         /// </summary>
         private Print_preview print_preview = (Print_preview)Application.OpenForms["Print_preview"];

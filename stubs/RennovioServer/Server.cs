@@ -46,9 +46,13 @@ namespace RennovioServer
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 if (args[i] == "--port")
+                {
                     port = int.Parse(args[i + 1]);
+                }
                 else if (args[i] == "--data")
+                {
                     dir = args[i + 1];
+                }
             }
             new Server().Start(port, dir);
             Console.WriteLine("rennovio stand-in on http://127.0.0.1:{0}/, data in {1}", port, Path.GetFullPath(dir));
@@ -60,7 +64,9 @@ namespace RennovioServer
             data = dataDir;
             Directory.CreateDirectory(data);
             if (!File.Exists(Path.Combine(data, "settings.xml")))
+            {
                 DefaultSettings().Save(Path.Combine(data, "settings.xml"));
+            }
             listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
@@ -152,7 +158,9 @@ namespace RennovioServer
                 case "Authenticate":
                     user = Login(store, arg("Username"), arg("Password"));
                     if (user == null)
+                    {
                         return Reply(false, BadLogin);
+                    }
                     string id = Guid.NewGuid().ToString("N");
                     sessions[id] = (string)user.Attribute("Username");
                     http.SetCookie(new Cookie("session", id, "/"));
@@ -162,9 +170,13 @@ namespace RennovioServer
                     return user == null ? Reply(false, BadLogin) : Reply(true, null, Public(user));
                 case "CreateAccount":
                     if (arg("Username") == "" || arg("Password") == "")
+                    {
                         return Reply(false, "A username and a password are needed.");
+                    }
                     if (Store.Find(store, arg("Username")) != null)
+                    {
                         return Reply(false, "The username '" + arg("Username") + "' is already taken.");
+                    }
                     int next = store.Root.Elements("account").Count() + 1;
                     user = new XElement("account", new XAttribute("Username", arg("Username")), new XAttribute("userID", next), new XAttribute("companyID", next),
                         new XAttribute("userstatusID", 3), new XAttribute("HeardAbout", arg("HeardAbout")), new XAttribute("balance", 0), new XAttribute("BillingMethod", 2));
@@ -175,21 +187,27 @@ namespace RennovioServer
                     return user == null ? Reply(false, "No account has that user and company.") : Amend(store, user, arg);
                 case "CalculateMailCost":
                     if (Login(store, arg("Username"), arg("Password")) == null)
+                    {
                         return Reply(false, BadLogin);
+                    }
                     int total = Cost(settings, int.Parse(arg("entityCode")), int.Parse(arg("documents")), int.Parse(arg("sides")), arg("nextDay") != "true");
                     return total < 0 ? Reply(false, "Unknown entity code " + arg("entityCode") + ".") : Reply(true, null, new XAttribute("total", (total / 100m).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
                 case "ReturnLetterhead":
                     user = store.Root.Elements("account").FirstOrDefault(a => (string)a.Attribute("companyID") == arg("companyID"));
                     string letterhead = user == null ? "" : FilePath(user, "backgrounds", arg("letterhead"));
                     if (!File.Exists(letterhead))
+                    {
                         return Reply(false, "The letterhead '" + arg("letterhead") + "' is not stored.");
+                    }
                     return Reply(true, null, new XAttribute("letter_data", Convert.ToBase64String(File.ReadAllBytes(letterhead))));
                 case "SendToSelf":
                     user = Login(store, arg("Username"), arg("Password"));
                     return user == null ? Reply(false, BadLogin) : Post(settings, store, user, method, Convert.FromBase64String(arg("fileData")), arg("letterheadName"), arg("twoDay") == "true", arg("postalAddress"));
             }
             if (user == null)
+            {
                 return Reply(false, NoSession);
+            }
             switch (method)
             {
                 case "GetCreditBalance":
@@ -227,10 +245,14 @@ namespace RennovioServer
         XElement Amend(XDocument store, XElement user, Func<string, string> arg)
         {
             if (arg("Password") != "")
+            {
                 user.SetAttributeValue("Password", arg("Password"));
+            }
             // an invoice method (1 or 4) sent by a call leaves the account's own
             foreach (string field in Fields.Where(f => f != "BillingMethod" || (arg(f) != "1" && arg(f) != "4")))
+            {
                 user.SetAttributeValue(field, arg(field));
+            }
             Store.Save(data, store);
             return Reply(true, null, Public(user));
         }
@@ -241,7 +263,9 @@ namespace RennovioServer
         {
             XElement price = settings.Elements("price").FirstOrDefault(p => (int)p.Attribute("entity") == entity);
             if (price == null)
+            {
                 return -1;
+            }
             return documents * (int)price.Attribute(secondClass ? "second" : "first") + sides * (int)price.Attribute("extra_side");
         }
 
@@ -260,7 +284,9 @@ namespace RennovioServer
         {
             string text = Encoding.GetEncoding(28591).GetString(pdf);
             if (!text.StartsWith("%PDF"))
+            {
                 return Reply(false, "The mail item is not a PDF file.");
+            }
             int sides = Math.Max(1, Regex.Matches(text, @"/Type\s*/Page(?!s)").Count);
             // a postcard (648 x 432 points) under 810, as the client quotes it
             int entity = Regex.IsMatch(text, @"/MediaBox\s*\[\s*0\s+0\s+648(\.0*)?\s+432(\.0*)?\s*\]") ? 810 : options.StartsWith("pdmono=1") ? 800 : 801;
@@ -270,7 +296,9 @@ namespace RennovioServer
             if (billing != 1 && billing != 4)
             {
                 if (balance < cost)
+                {
                     return Reply(false, NoCredit);
+                }
                 user.SetAttributeValue("balance", balance - cost);
             }
             string background = options.StartsWith("pdmono=") ? options.Substring(8) : options;
@@ -280,7 +308,9 @@ namespace RennovioServer
             Directory.CreateDirectory(folder);
             File.WriteAllBytes(Path.Combine(folder, "letter.pdf"), pdf);
             if (background != "" && File.Exists(FilePath(user, "backgrounds", background)))
+            {
                 File.Copy(FilePath(user, "backgrounds", background), Path.Combine(folder, "background.pdf"));
+            }
             File.WriteAllLines(Path.Combine(folder, "options.txt"), new[] {
                 "call=" + method,
                 "received=" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),

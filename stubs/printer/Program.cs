@@ -16,7 +16,9 @@ namespace printer
             foreach (string a in args)
             {
                 if (a.StartsWith("/PrinterName=", StringComparison.OrdinalIgnoreCase))
+                {
                     printerName = a.Substring("/PrinterName=".Length);
+                }
             }
 
             // The client starts this with a backslash path; they are this system's separators.
@@ -27,7 +29,9 @@ namespace printer
                 w.WriteLine("[" + printerName + "]");
                 w.WriteLine("Installed=" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                 foreach (string a in args)
+                {
                     w.WriteLine(a.TrimStart('/'));
+                }
                 w.WriteLine();
             }
             return 0;
