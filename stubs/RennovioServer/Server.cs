@@ -5,7 +5,7 @@
 // All it keeps lives in the data folder:
 //   settings.xml  session options, price table, county and country lists (defaults written on
 //                 first start, read on every request)
-//   accounts.xml  the accounts, read and written on every request (Store.TopUp edits it)
+//   accounts.xml  the accounts, read and written on every request (Store.TopUp and Store.Invoice edit it)
 //   backgrounds/<user>/   letterheads uploaded by each account
 //   outbox/<user>/<nnnn>/   each posted letter: letter.pdf, options.txt, background.pdf if any
 // Balances and costs are in pence (a mail cost is answered in pounds, as the client shows it).
