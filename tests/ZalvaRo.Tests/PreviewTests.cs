@@ -3,6 +3,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using Xunit;
@@ -12,20 +13,68 @@ namespace ZalvaRo.Tests
     [Collection("rennovio server")]
     public class PreviewTests
     {
+        readonly RennovioServerFixture server;
+
+        public PreviewTests(RennovioServerFixture server)
+        {
+            this.server = server;
+        }
+
         [Fact]
         public void APrintedLetterOpensOnSideOneWithTheEnvelopeWindowMarked()
         {
-            string pdf = TestPdf.Make(Path.Combine(TestPdf.TempFolder(), "letter.pdf"), PageSize.A4, "Mrs Ann Smith\n1 High Street\nLeeds\nLS1 4AB", "side two");
+            string pdf = TestPdf.Make(Path.Combine(TestPdf.TempFolder(), "letter.pdf"), PageSize.A4, "Mrs Ann Smith\n1 High Street\nLeeds\nLS1 4AB", "side two", "side three");
             Ui.Run(() =>
             {
                 Print_preview form = Ui.Open(pdf);
 
-                Assert.Equal(2, form.pageCount);
-                Assert.Equal("Side: 1/2", Ui.Find<Label>(form, "label5").Text);
+                Assert.Equal(3, form.pageCount);
+                Assert.Equal("Side: 1/3", Ui.Find<Label>(form, "label5").Text);
                 System.Drawing.Bitmap side = (System.Drawing.Bitmap)Ui.Find<PictureBox>(form, "pctPreview").Image;
                 System.Drawing.Color edge = side.GetPixel(69 * form.imDPI / 72, 200 * form.imDPI / 72);
                 Assert.True(edge.R > 180 && edge.G < 120, "the envelope window's left edge is red: " + edge);
+
+                // >, >|, < and |< in turn, each waiting for its side's image
+                PictureBox preview = Ui.Find<PictureBox>(form, "pctPreview");
+                foreach ((string button, int shown) in new[] { ("button3", 2), ("button4", 3), ("button2", 2), ("button1", 1) })
+                {
+                    Ui.Find<Button>(form, button).PerformClick();
+                    Assert.Equal("Side: " + shown + "/3", Ui.Find<Label>(form, "label5").Text);
+                    Assert.True(Ui.Until(() => preview.ImageLocation.EndsWith(shown.ToString("D5") + ".jpg") && preview.Image != preview.InitialImage));
+                }
             });
+        }
+
+        [Fact]
+        public void TheServicesSessionOptionsSetTheClassColourAndSideLimitAndAnUnreadableCutOffIsReported()
+        {
+            string pdf = TestPdf.Make(Path.Combine(TestPdf.TempFolder(), "letter.pdf"), PageSize.A4, "side one");
+            string settings = Path.Combine(server.DataDir, "settings.xml");
+            string defaults = File.ReadAllText(settings);
+            try
+            {
+                XElement options = XElement.Parse(defaults);
+                options.SetAttributeValue("two_day_service_only", "true");
+                options.SetAttributeValue("monochrome_supported", "false");
+                options.SetAttributeValue("max_sides", "3");
+                options.SetAttributeValue("cutoff_times", "3pm");
+                options.Save(settings);
+                Ui.Run(() =>
+                {
+                    Print_preview form = Ui.Open(pdf);
+
+                    Assert.False(Ui.Find<RadioButton>(form, "rdoFirst").Enabled);
+                    Assert.True(Ui.Find<RadioButton>(form, "rdoSecond").Checked);
+                    Assert.False(Ui.Find<RadioButton>(form, "rdoMonochrome").Enabled);
+                    Assert.Equal(3, typeof(Print_preview).GetField("MAX_SIDES", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                    Assert.StartsWith("Server Time Error: Error - unable to retrieve rennoVio server time.", Assert.Single(Ui.Boxes));
+                    Assert.Equal("15:00", Ui.Find<TextBox>(form, "txtTimeTillNextDayPost").Text);
+                });
+            }
+            finally
+            {
+                File.WriteAllText(settings, defaults);
+            }
         }
 
         [Fact]
