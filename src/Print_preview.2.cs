@@ -199,14 +199,14 @@ namespace ZalvaRo
         }
 
         /// <summary>
-        /// Returns true for an empty string because the loop never runs. char.IsNumber also accepts
-        /// non-ASCII numeric characters, which Convert.ToInt32 may then fail to parse.
+        /// Returns false for an empty string, which has no number to convert. char.IsNumber also
+        /// accepts non-ASCII numeric characters, which Convert.ToInt32 may then fail to parse.
         /// </summary>
         public bool IsNumber(string input)
         {
             foreach (char c in input)
                 if (!char.IsNumber(c)) return false;
-            return true;
+            return input.Length > 0;
         }
 
         private void ViewSplit(int index){

@@ -247,7 +247,7 @@ namespace ZalvaRo
                         {
                             MyBox.Show("There was an error when uploading your send to self " + (bIsPostcard ? "postcard." : "letter.") + "\nAny other documents have been processed successfully.", "Self Send Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, this);
                         }
-                        else if (bSelfSendUploaded)
+                        else if (bSelfSendUploaded && !bNotifiedSelfSendSuccess)
                         {
                             MyBox.Show("Your send to self " + (bIsPostcard? "postcard " : "letter ") + "was sent successfully.", "Self Send Confirmation", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, this);
                             bNotifiedSelfSendSuccess = true;

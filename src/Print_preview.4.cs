@@ -361,7 +361,10 @@ namespace ZalvaRo
             if (CoordDrawing && !Coordinating)
             {
                 cleanSlate = e.Graphics.Save();
-                e.Graphics.DrawRectangle(new Pen(Color.Transparent, 0.0f), new Rectangle(0, 0, 0, 0));
+                using (Pen clear = new Pen(Color.Transparent, 0.0f))
+                {
+                    e.Graphics.DrawRectangle(clear, new Rectangle(0, 0, 0, 0));
+                }
             }
             else if (CoordDrawing && Coordinating)
                 e.Graphics.DrawRectangle(pAreaPen, rKeywordRect);

@@ -922,6 +922,7 @@ namespace ZalvaRo
                         }
                         else
                         {
+                            cmbstored_backgrounds.Items.Clear();
                             cmbstored_backgrounds.Items.Add("No backgrounds stored");
                             cmbstored_backgrounds.SelectedItem = "No backgrounds stored";
                             if (btnload_backgrounds.Text == "Refresh")
@@ -975,6 +976,7 @@ namespace ZalvaRo
                 // not follow a resized panel.
                 g.DrawRectangle(p, 0, 0, 770, pnl_holding.Height);
                 p.Dispose();
+                b.Dispose();
 
                 pctPreview_Border();
             }
@@ -988,6 +990,7 @@ namespace ZalvaRo
                 Brush b = new SolidBrush(Color.Silver);
                 g.DrawRectangle(p, 0, 0, pctPreview.Width, pctPreview.Height);
                 p.Dispose();
+                b.Dispose();
             }
         }
 

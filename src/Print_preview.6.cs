@@ -607,7 +607,7 @@ namespace ZalvaRo
 
                 string selfaddress = "";
                 int ArrayTotal = PageCountArray.Length;
-                if (PageCountArray[0] != null & PageCountArray[1] != null)
+                if (ArrayTotal > 1 && PageCountArray[0] != null & PageCountArray[1] != null)
                 {
                     // The first two address lines are joined by a space to form one line.
                     selfaddress = PageCountArray[0].ToString() + " " + PageCountArray[1].ToString() + "\n";

@@ -318,8 +318,8 @@ namespace ZalvaRo {
 
                 splitter = new PDFSplitter(di.FullName.ToString());
                 DateTime dtm = System.DateTime.Now;
-                // Each date part is zero-padded to two digits so the timestamped names sort in
-                // time order.
+                // Each date part is zero-padded to two digits, and the milliseconds to three, so the
+                // timestamped names sort in time order.
                 string dtmMonth = dtm.Month < 10 ? "0" : "";
                 dtmMonth += dtm.Month.ToString();
                 string dtmDay = dtm.Day < 10 ? "0" : "";
@@ -330,14 +330,14 @@ namespace ZalvaRo {
                 dtmMin += dtm.Minute.ToString();
                 string dtmSec = dtm.Second < 10 ? "0" : "";
                 dtmSec += dtm.Second.ToString();
-                string dtmMil = dtm.Millisecond < 10 ? "0" : "";
-                dtmSec += dtm.Millisecond.ToString();
+                string dtmMil = dtm.Millisecond < 10 ? "00" : dtm.Millisecond < 100 ? "0" : "";
+                dtmMil += dtm.Millisecond.ToString();
                 string sDate = dtm.Year.ToString() + dtmMonth + dtmDay + "_" + dtmHour + dtmMin + dtmSec + dtmMil + ".pdf";
                 string sImgDate = dtm.Year.ToString() + dtmMonth + dtmDay + "_" + dtmHour + dtmMin + dtmSec + dtmMil + "_preview";
 
 
-                FileInfo fil = new FileInfo(pdfName);
-                if (!fil.Exists) {
+                FileInfo fil = pdfName == "" ? null : new FileInfo(pdfName);
+                if (fil == null || !fil.Exists) {
                     MyBox.Show("The Document to open cannot be found (" + pdfName + ")", "Missing Document", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
                     closing = true;
                     init = 0;
@@ -346,13 +346,13 @@ namespace ZalvaRo {
                     string newPath = di.FullName.ToString() + sDate;
                     // Only a PDF outside the tmp folder is copied in. A file already there is used
                     // in place, which keeps the previews and cleanup in one folder.
-                    if (fil.DirectoryName != di.FullName) {
+                    if (fil.DirectoryName + Path.DirectorySeparatorChar != di.FullName) {
                         int ct = 0;
                         // Tries up to 25 alternative names so that neither the copied PDF nor its
                         // first preview image overwrites an earlier job in the same folder. Each
                         // retry inserts the counter before ".pdf", so a clash on "x.pdf" gives
                         // "x1.pdf", then "x12.pdf".
-                        while ((new FileInfo(newPath).Exists || new FileInfo(newPath.Replace(".pdf", "_preview") + "00001.jpg").Exists) && ct++ < 25) {
+                        while ((new FileInfo(newPath).Exists || new FileInfo(newPath + "_preview00001.jpg").Exists) && ct++ < 25) {
                             newPath = newPath.ToLower().Replace(".pdf", ct + ".pdf");
                         }
                         fil.CopyTo(newPath, true);
@@ -402,7 +402,10 @@ namespace ZalvaRo {
                     // name. The retries with a 50 ms pause allow for the file still being locked
                     // for a moment, up to 10 tries.
                     while (cnt++ < 10 && fic.Exists) {
-                        fic.Delete();
+                        try {
+                            fic.Delete();
+                        } catch (IOException) { }
+                        fic.Refresh();
                         System.Threading.Thread.Sleep(50);
                     }
 
@@ -526,7 +529,7 @@ namespace ZalvaRo {
                     // zero-padded number, as the preview file names are.
                     globalPreviewMask = newAddr.FullName.Replace(doc_suffix2, "");
 
-                    docNamePrev = fil.FullName.Replace(".pdf", "_preview00001.jpg");
+                    docNamePrev = fil.FullName + "_preview00001.jpg";
 
 
                     Image image = Image.FromFile(newAddr.FullName);

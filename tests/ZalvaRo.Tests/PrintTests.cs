@@ -226,6 +226,23 @@ namespace ZalvaRo.Tests
         }
 
         [Fact]
+        public void AnOwnAddressOfOneLineFailsTheSendToSelfCopyAndTheLetterStillGoes()
+        {
+            string pdf = Pdf("letter.pdf", "Mrs Ann Smith\nLeeds\nLS1 4AB");
+            Ui.Run(() =>
+            {
+                Print_preview form = Open(pdf, 5m);
+                form.proxy[19] = "add self";
+                form.proxy[20] = "Dr Ann Lee";
+
+                Print(form);
+
+                Assert.StartsWith("Self Send Error: There was an error when uploading your send to self letter.", Ui.Boxes.Last());
+            }, DialogResult.Yes);
+            Assert.Single(Outbox());
+        }
+
+        [Fact]
         public void ALetterLongerThanTheMaxSidesWithItsAttachmentsStopsTheRun()
         {
             string pdf = Pdf("long.pdf", Enumerable.Range(1, 10).Select(i => i == 1 ? "Mrs Ann Smith\nLeeds\nLS1 4AB" : "side " + i).ToArray());

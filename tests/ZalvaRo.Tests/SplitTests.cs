@@ -175,13 +175,14 @@ namespace ZalvaRo.Tests
                 Split(form, " ", "120, 150, 300, 25");
                 Split(form, "PATIENT", " ");
                 Split(form, "PATIENT", "120, 150, 3OO, 25");
+                Split(form, "PATIENT", "120, , 300, 25");
                 Ui.Find<ComboBox>(form, "cmbKeywordCoords").SelectedIndex = 1;
                 Split(form, "0");
                 Split(form, "13");
 
                 Assert.Empty(Ui.Find<ListView>(form, "lstSplit").Items);
                 Assert.Equal(new[] { "Missing Keyword", "Missing/Incorrect Keyword Coordinates", "Missing/Incorrect Keyword Coordinates",
-                    "Invalid Side Split Count", "Split Count too high: You will not be able to print letters greater than 12 sides. Please enter a lower number." },
+                    "Missing/Incorrect Keyword Coordinates", "Invalid Side Split Count", "Split Count too high: You will not be able to print letters greater than 12 sides. Please enter a lower number." },
                     Ui.Boxes.Select(b => b.StartsWith("Split") ? b : b.Substring(0, b.IndexOf(':'))));
                 Assert.StartsWith("Missing/Incorrect Keyword Coordinates: Valid Keyword Coordinates must be entered.", Ui.Boxes[2]);
             });
