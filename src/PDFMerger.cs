@@ -23,6 +23,8 @@ namespace ZalvaRo
         public string CreateNewMerged(string originalFilename, string appendFilename, bool insertBlankSide, string finalAttachment)
         {
             string pdfFilename;
+            FileStream output = null;
+            PdfReader reader = null;
             try
             {
                 DateTime now = DateTime.Now;
@@ -37,13 +39,14 @@ namespace ZalvaRo
 
                 // PdfSmartCopy reuses identical resources between the two inputs, which keeps the
                 // merged file smaller than PdfCopy would.
-                PdfCopy copy = new PdfSmartCopy(document, new FileStream(pdfFilename, FileMode.Create));
+                output = new FileStream(pdfFilename, FileMode.Create);
+                PdfCopy copy = new PdfSmartCopy(document, output);
 
                 document.Open();
 
                 int n;
                  
-                PdfReader reader = new PdfReader(originalFilename);
+                reader = new PdfReader(originalFilename);
                 n = reader.NumberOfPages;
 
                 // iTextSharp page numbers start at 1, so i is incremented before each page is
@@ -78,6 +81,8 @@ namespace ZalvaRo
             }
             catch(Exception)
             {
+                if (reader != null) reader.Close();
+                if (output != null) output.Close();
                 pdfFilename = "";
             }
             
@@ -87,11 +92,13 @@ namespace ZalvaRo
         /// <summary>
         /// Same merge as CreateNewMerged, but the result replaces originalFilename. The stamped
         /// name is used as a temporary copy and deleted at the end. On failure this returns "", and
-        /// the original may already have been deleted at that point.
+        /// the original is put back from the temporary copy.
         /// </summary>
         public string CreateAndReplace(string originalFilename, string appendFilename, bool insertBlankSide, string finalAttachment)
         {
-            string newFilename;
+            string newFilename = "";
+            FileStream output = null;
+            PdfReader reader = null;
             try
             {
                 DateTime now = DateTime.Now;
@@ -108,13 +115,14 @@ namespace ZalvaRo
                 // part, because n is already even.
                 if (insertBlankSide) { addBlankPage(newFilename); }
 
-                PdfCopy copy = new PdfSmartCopy(document, new FileStream(originalFilename, FileMode.Create));
+                output = new FileStream(originalFilename, FileMode.Create);
+                PdfCopy copy = new PdfSmartCopy(document, output);
 
                 document.Open();
 
                 int n;
 
-                PdfReader reader = new PdfReader(newFilename);
+                reader = new PdfReader(newFilename);
                 n = reader.NumberOfPages;
 
                 for (int i = 0; i < n; )
@@ -168,12 +176,15 @@ namespace ZalvaRo
                     // whatever parity the code above produced.
                     addBlankPage(originalFilename);
                 }
-                // The temp copy is removed only after success. If an exception occurs, it stays on
-                // disk.
+                // The temp copy is removed after success. If an exception occurs, it is copied back
+                // over the original first.
                 File.Delete(newFilename);
             }
             catch
             {
+                if (reader != null) reader.Close();
+                if (output != null) output.Close();
+                if (File.Exists(newFilename)) { File.Copy(newFilename, originalFilename, true); File.Delete(newFilename); }
                 originalFilename = "";
             }
 
@@ -182,22 +193,25 @@ namespace ZalvaRo
 
         /// <summary>
         /// Rewrites the file in place so it has an even page count by adding one A4 page to an odd
-        /// count. Any failure is swallowed, and then the file may survive only as the $$TEMP1.PDF
-        /// copy.
+        /// count. On a failure the file is put back from the $$TEMP1.PDF copy and the failure is
+        /// thrown on to the caller, which returns "".
         /// </summary>
         private void addBlankPage(string PDFfilename)
         {
             string PDFtempfile = "";
+            PdfReader reader = null;
+            FileStream output = null;
             try
             {
                 PDFtempfile = PDFfilename + "$$TEMP1.PDF";
                 // 1. Make a temporary file
                 File.Copy(PDFfilename, PDFtempfile, true);
                 File.Delete(PDFfilename);
-                PdfReader reader = new PdfReader(PDFtempfile);
+                reader = new PdfReader(PDFtempfile);
 
                 int n = reader.NumberOfPages;
-                PdfStamper stamp = new PdfStamper(reader, new FileStream(PDFfilename, FileMode.Create));
+                output = new FileStream(PDFfilename, FileMode.Create);
+                PdfStamper stamp = new PdfStamper(reader, output);
                 // (n & 1) == 1 is true for odd counts. For example, 3 pages become 4 and 4 pages
                 // stay 4.
                 if ((n & 1) == 1)
@@ -218,11 +232,16 @@ namespace ZalvaRo
                 }
 
                 stamp.Close();
+                // iTextSharp.LGPLv2.Core's stamper leaves its output stream open.
+                output.Close();
                 File.Delete(PDFtempfile);
             }
             catch (Exception)
             {
-              
+                if (reader != null) reader.Close();
+                if (output != null) output.Close();
+                if (File.Exists(PDFtempfile)) { File.Copy(PDFtempfile, PDFfilename, true); File.Delete(PDFtempfile); }
+                throw;
             }
         }
 

@@ -161,26 +161,27 @@ namespace ZalvaRo
                         pageCount = 0;
                     }
                 }
+                returnValue = fileSeq;
             }
             catch (Exception ex)
             {
-                // Copy errors are swallowed. The method still returns the number of files begun,
-                // which can include a partial one.
+                // A copy error is not thrown on, and -1 is returned instead of the number of
+                // files begun.
                 string z = String.Format("checkSplitFolder exception: {0}", ex.Message);
                 returnValue = -1;
             }
             finally
             {
-                // Closing a document that is already closed has no effect here.
-                document.Close();
+                // Closing a document that is already closed has no effect here. No document is
+                // begun for a PDF without pages.
+                if (document != null) document.Close();
+                reader.Close();
             }
             try
             {
                 pdDoc.close(); //since the bad pdf exception is thrown first
             }
             catch{}
-
-            returnValue = fileSeq;
 
             return returnValue;
         }
@@ -324,9 +325,9 @@ namespace ZalvaRo
                     }
                 }
                 
-                // When every part is blank, cnlen remains 0. The first part then has to be "" for
-                // the fallback text to be returned.
-                if (words[cnlen] != "")
+                // When every part is blank, cnlen remains 0, and the blank first part gives the
+                // fallback text.
+                if (words[cnlen].Trim() != "")
                 {
                     return words[cnlen].Trim();
                 }
@@ -352,6 +353,7 @@ namespace ZalvaRo
                 iTextSharp.text.pdf.PdfReader pdfReader = new iTextSharp.text.pdf.PdfReader(file);
 
                 Rectangle cropBox = pdfReader.GetPageSizeWithRotation(1);
+                pdfReader.Close();
 
                 float pwidth = cropBox.Width / 2.835F;
                 float pheight = cropBox.Height / 2.835F;

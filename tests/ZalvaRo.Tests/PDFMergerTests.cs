@@ -1,5 +1,6 @@
 using System.IO;
 using iTextSharp.text;
+using iTextSharp.text.pdf;
 using Xunit;
 
 namespace ZalvaRo.Tests
@@ -7,7 +8,7 @@ namespace ZalvaRo.Tests
     public class PDFMergerTests
     {
         [Fact]
-        public void CreateAndReplaceMergesIntoTheOriginalName()
+        public void CreateAndReplaceMergesIntoTheOriginalNameAndAFailedMergeLeavesItsFilesAsTheyWere()
         {
             string dir = TestPdf.TempFolder();
             string letter = TestPdf.Make(Path.Combine(dir, "letter.pdf"), PageSize.A4, "one");
@@ -18,6 +19,18 @@ namespace ZalvaRo.Tests
             Assert.Equal(letter, merged);
             Assert.Equal(3, TestPdf.PageCount(letter));
             Assert.Equal(2, Directory.GetFiles(dir).Length);
+
+            // pages that only the owner may copy: the merge and the new-sheet padding both fail
+            string locked = Path.Combine(dir, "locked.pdf");
+            using (FileStream output = new FileStream(locked, FileMode.Create))
+            {
+                PdfEncryptor.Encrypt(new PdfReader(TestPdf.Make(Path.Combine(TestPdf.TempFolder(), "plain.pdf"), PageSize.A4, "x")), output, null, new byte[] { 1 }, 0, false);
+            }
+            Assert.Equal("", new PDFMerger().CreateAndReplace(letter, locked, false, locked));
+            Assert.Equal(3, TestPdf.PageCount(letter));
+            Assert.Equal("", new PDFMerger().CreateNewMerged(locked, attachment, true, attachment));
+            Assert.Equal(1, TestPdf.PageCount(locked));
+            Assert.Equal(3, Directory.GetFiles(dir).Length);
         }
 
         [Fact]

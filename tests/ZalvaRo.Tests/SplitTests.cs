@@ -189,6 +189,16 @@ namespace ZalvaRo.Tests
         }
 
         [Fact]
+        public void ASplitWhoseLettersCannotBeWrittenOrThatHasNoPagesGivesNoLetters()
+        {
+            Assert.Equal(-1, new PDFSplitter(Path.Combine(files, "missing") + Path.DirectorySeparatorChar).SplitPDF(Merge(), 1, "", 0, 0, 0, 0));
+            string empty = Path.Combine(files, "empty.pdf");
+            File.WriteAllText(empty, "%PDF-1.4\n1 0 obj <</Type /Catalog /Pages 2 0 R>> endobj\n2 0 obj <</Type /Pages /Kids [] /Count 0>> endobj\n" +
+                "trailer <</Root 1 0 R /Size 3>>\n%%EOF\n");
+            Assert.Equal(0, new PDFSplitter(files).SplitPDF(empty, 1, "", 0, 0, 0, 0));
+        }
+
+        [Fact]
         public void AnAutosplitFileBesideTheProgramSplitsAMultiPageDocumentAtStart()
         {
             string pdf = Merge();
