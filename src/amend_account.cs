@@ -471,7 +471,7 @@ namespace ZalvaRo
 		{			
 			string strEmailAdress; string strRegex;
 			strEmailAdress = txtemail_address.Text;	
-			strRegex = "^[a-z0-9_\\+-]+(\\.[a-z0-9_\\+-]+)*@[a-z0-9-]+(\\.[a-z0-9-]+)*\\.([a-z]{2,4})$";
+			strRegex = "(?i)^[a-z0-9_\\+-]+(\\.[a-z0-9_\\+-]+)*@[a-z0-9-]+(\\.[a-z0-9-]+)*\\.([a-z]{2,})$";
 			Regex email = new Regex(strRegex);
 			if (email.IsMatch(strEmailAdress))
 			{
@@ -707,7 +707,7 @@ namespace ZalvaRo
 					//and address lines
 					string strEmailAdress; string strRegex;
 					strEmailAdress = txtemail_address.Text;	
-					strRegex = "^[a-z0-9_\\+-]+(\\.[a-z0-9_\\+-]+)*@[a-z0-9-]+(\\.[a-z0-9-]+)*\\.([a-z]{2,4})$";
+					strRegex = "(?i)^[a-z0-9_\\+-]+(\\.[a-z0-9_\\+-]+)*@[a-z0-9-]+(\\.[a-z0-9-]+)*\\.([a-z]{2,})$";
 					Regex email = new Regex(strRegex);
 					if (email.IsMatch(strEmailAdress))
 					{}

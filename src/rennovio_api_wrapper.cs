@@ -238,6 +238,8 @@ namespace ZalvaRo
                 else
                     m_ErrorMessage = String.Format("File '{0}' is too big to use as an rennovio attachment", filename);
             }
+            else
+                m_ErrorMessage = String.Format("The file '{0}' does not exist", filename);
 
             return bSuccess;
         }
@@ -294,6 +296,8 @@ namespace ZalvaRo
                 else
                     m_ErrorMessage = String.Format("File '{0}' is too big to use as an rennovio background PDF", filename);
             }
+            else
+                m_ErrorMessage = String.Format("The file '{0}' does not exist", filename);
 
             return bSuccess;
         }
@@ -337,9 +341,10 @@ namespace ZalvaRo
         private bool parseXmlResponse(XmlNode node)
         {
             bool bSuccess = false;
-            // Only the error text is cleared here; flags, version, cutoff times and balance keep
-            // earlier values unless this response sets them.
+            // Only the error text and the name list are cleared here; flags, version, cutoff times
+            // and balance keep earlier values unless this response sets them.
             m_ErrorMessage = "";
+            m_namesList = "";
             try
             {
                 // first, navigate to the node we are interested in
@@ -432,7 +437,7 @@ namespace ZalvaRo
                             }
                         }
                         // Name lists come from the Response node's children, so an attachment or
-                        // background listing is rebuilt only when that node has children.
+                        // background listing stays empty when that node has none.
                         if (n.HasChildNodes)
                             populateSortedListFromNodesList(n.ChildNodes);
                     }

@@ -168,7 +168,7 @@ namespace ZalvaRo
             try
             {
                 // call the API method
-                bool bSuccess = parseXmlResponse(m_api_extra.UpdateAccount("YOUR-API-KEY", CompanyID, userID, NewPassword, FirstName, LastName, Telephone,
+                bool bSuccess = parseXmlResponse(m_api_extra.UpdateAccount("YOUR-API-KEY", CompanyID, SserID, NewPassword, FirstName, LastName, Telephone,
                                  EmailAddress, CompanyName, Address1, Address2, Address3, TownCity, County, Postcode, Country, BillingMethod));
 
                 return bSuccess;
@@ -448,9 +448,9 @@ namespace ZalvaRo
                         { System.IO.FileInfo fi = new System.IO.FileInfo((string)DicLetterHeadDocsList[0]); fi.Delete(); }
                         catch
                         { }
-                    }
                         
-                    bSuccess = ConvertLetterHeadDataToPdf(letterheadData);
+                        bSuccess = ConvertLetterHeadDataToPdf(letterheadData);
+                    }
                         if (bSuccess) DicLetterHeadDocsList[1] = letterhead;
                  }
                    

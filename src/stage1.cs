@@ -100,10 +100,10 @@ namespace ZalvaRo
             string username = txtusername.Text;
             // Validation runs in form order and returns at the first failure, so ticks for the
             // fields after that failure keep whatever they showed before.
-            System.Text.RegularExpressions.Regex username_reg = new System.Text.RegularExpressions.Regex(@"^[\w]{6,}$");
+            System.Text.RegularExpressions.Regex username_reg = new System.Text.RegularExpressions.Regex(@"^[\w]{6,20}$");
 
-            // Needs six or more word characters (letters, digits, underscore) and nothing else.
-            // For example, "john_99" passes and "john" fails. No upper length is enforced here.
+            // Needs six to twenty word characters (letters, digits, underscore) and nothing else.
+            // For example, "john_99" passes and "john" fails.
             if (username_reg.IsMatch(username))
             {
                 pctusernamestatus.Image = Properties.Resources.confirmed;
@@ -179,7 +179,7 @@ namespace ZalvaRo
             }
 
             string email = txtemail_address.Text;
-            System.Text.RegularExpressions.Regex email_reg = new System.Text.RegularExpressions.Regex(@"^[a-z0-9_\+-]+(\.[a-z0-9_\+-]+)*@[a-z0-9-]+(\.[a-z0-9-]+)*\.([a-z]{2,4})$");
+            System.Text.RegularExpressions.Regex email_reg = new System.Text.RegularExpressions.Regex(@"(?i)^[a-z0-9_\+-]+(\.[a-z0-9_\+-]+)*@[a-z0-9-]+(\.[a-z0-9-]+)*\.([a-z]{2,})$");
             if (email_reg.IsMatch(email))
             {
                 pctemail_status.Image = Properties.Resources.confirmed;
@@ -282,7 +282,7 @@ namespace ZalvaRo
         private void validate_username_entry(object sender, EventArgs e)
         {
             string username = txtusername.Text;
-            System.Text.RegularExpressions.Regex username_reg = new System.Text.RegularExpressions.Regex(@"^[\w]{6,}$");
+            System.Text.RegularExpressions.Regex username_reg = new System.Text.RegularExpressions.Regex(@"^[\w]{6,20}$");
 
             if (username_reg.IsMatch(username))
             {
@@ -347,7 +347,7 @@ namespace ZalvaRo
         private void validate_email_address(object sender, EventArgs e)
         {
             string email = txtemail_address.Text;
-            System.Text.RegularExpressions.Regex email_reg = new System.Text.RegularExpressions.Regex(@"^[a-z0-9_\+-]+(\.[a-z0-9_\+-]+)*@[a-z0-9-]+(\.[a-z0-9-]+)*\.([a-z]{2,4})$");
+            System.Text.RegularExpressions.Regex email_reg = new System.Text.RegularExpressions.Regex(@"(?i)^[a-z0-9_\+-]+(\.[a-z0-9_\+-]+)*@[a-z0-9-]+(\.[a-z0-9-]+)*\.([a-z]{2,})$");
             if (email_reg.IsMatch(email))
             {
                 pctemail_status.Image = Properties.Resources.confirmed;

@@ -74,7 +74,7 @@ namespace ZalvaRo.Tests
             Ui.Find<TextBox>(s1, "txtusername").Text = user;
             Ui.Find<TextBox>(s1, "txtpassword").Text = Ui.Find<TextBox>(s1, "txtconfirm_password").Text = "Secret123";
             Ui.Find<ComboBox>(s1, "cmbaccount_type").SelectedItem = accountType;
-            Ui.Find<TextBox>(s1, "txtemail_address").Text = "ann.lee@example.com";
+            Ui.Find<TextBox>(s1, "txtemail_address").Text = "Ann.Lee@Example.Health";
             Ui.Find<TextBox>(s1, "txttelephone").Text = "0113 496 0000";
             Ui.Find<CheckBox>(s1, "rdbtnread_terms").Checked = true;
         }
@@ -107,7 +107,7 @@ namespace ZalvaRo.Tests
 
                 XElement account = Account();
                 string county = form.rennovioExtra.getCountyList().Single(c => c.EndsWith("^Berkshire")).Split('^')[0];
-                Assert.Equal(new[] { "Secret123", "Ann", "Lee", "ann.lee@example.com", "0113 496 0000", "1 High Street", "Leeds", county, "LS1 4AB", "2" },
+                Assert.Equal(new[] { "Secret123", "Ann", "Lee", "Ann.Lee@Example.Health", "0113 496 0000", "1 High Street", "Leeds", county, "LS1 4AB", "2" },
                     new[] { "Password", "FirstName", "LastName", "EmailAddress", "Telephone", "Address1", "TownCity", "County", "Postcode", "BillingMethod" }.Select(a => (string)account.Attribute(a)));
                 Assert.Equal(user, Ui.Find<TextBox>(form, "txtUser").Text);
                 Assert.Equal("Secret123", Ui.Find<TextBox>(form, "txtPass").Text);
@@ -185,10 +185,12 @@ namespace ZalvaRo.Tests
                 Print_preview form = Amend(amend =>
                 {
                     Ui.Find<TextBox>(amend, "txtaddress").Text = "22 Park Row";
+                    Ui.Find<TextBox>(amend, "txtemail_address").Text = "Ann.Lee@Surgery.Health";
                     Next(amend, "btnupdate", "Update Successful: Account details have been successfully updated");
                 });
 
                 Assert.Equal("22 Park Row", (string)Account().Attribute("Address1"));
+                Assert.Equal("Ann.Lee@Surgery.Health", (string)Account().Attribute("EmailAddress"));
                 form.proxy[20] = form.proxy[6] = form.proxy[19] = "";
                 form.ReadDetails();
                 Assert.Equal("Ann\nLee\n\n22 Park Row\n\n\nLeeds\nLS1 4AB", form.proxy[20]);

@@ -65,5 +65,24 @@ namespace ZalvaRo.Tests
             Assert.False(rennovio.ProcessPrintReadyPDF(big, "pdmono=0", false));
             Assert.Equal("File '" + big + "' is too big for the API method ProcessPrintReadyPDF", rennovio.GetErrorMessage());
         }
+
+        [Fact]
+        public void ListBackgroundsAnswersOnlyTheLoggedInAccountsLetterheads()
+        {
+            string[] users = { "bg" + Guid.NewGuid().ToString("N").Substring(0, 10), "bg" + Guid.NewGuid().ToString("N").Substring(0, 10) };
+            foreach (string user in users)
+            {
+                new rennovio_extra_wrapper(new[] { "", "", "", "", "" }).createAccount(user, "secret", "Ann", "Lee", "1", "a@example.com", "", "1 Road", "", "", "York", 1, "YO1 7HH", 1, 2, "Web");
+            }
+            string names;
+            rennovio.Login(users[0], "secret");
+            rennovio.UpdateBackground(TestPdf.Make(Path.Combine(files, "head.pdf"), iTextSharp.text.PageSize.A4, "THE SURGERY"));
+            Assert.True(rennovio.ListBackgrounds(out names));
+            Assert.Equal("head.pdf", names);
+
+            rennovio.Login(users[1], "secret");
+            Assert.True(rennovio.ListBackgrounds(out names));
+            Assert.Equal("", names);
+        }
     }
 }
