@@ -397,7 +397,7 @@ namespace ZalvaRo
 
                 // Settings 14 to 18 are host, port, user name, password and domain, in that order.
                 // Any empty value among 14 to 17 stops the logon.
-                for (int i = AP_PROP_YDIMENSIONS; i < 19; i++)
+                for (int i = ALTATEC_FIRST_SETTING; i < 19; i++)
                 {
                     if (proxy[i].Length > 0)
                     {
@@ -601,16 +601,15 @@ namespace ZalvaRo
         /// </summary>
         private bool sendToSelf(string strUsername, string strPassword, string strUploadedFile, string strLetterHeadName, bool bTwoDay, bool bMonochrome, bool bCard)
         {
-            if (this.proxy[AP_PROP_GRAYSCALE] == "add self" && this.proxy[AP_PROP_PAGECOUNT] != null && this.proxy[AP_PROP_PAGECOUNT] != "")
+            if (this.proxy[SEND_TO_SELF_SETTING] == "add self" && this.proxy[OWN_ADDRESS_SETTING] != null && this.proxy[OWN_ADDRESS_SETTING] != "")
             {
-                string[] PageCountArray = this.proxy[AP_PROP_PAGECOUNT].Split("\n".ToCharArray());
+                string[] addressLines = this.proxy[OWN_ADDRESS_SETTING].Split("\n".ToCharArray());
 
                 string selfaddress = "";
-                int ArrayTotal = PageCountArray.Length;
-                if (ArrayTotal > 1 && PageCountArray[0] != null & PageCountArray[1] != null)
+                if (addressLines.Length > 1 && addressLines[0] != null & addressLines[1] != null)
                 {
                     // The first two address lines are joined by a space to form one line.
-                    selfaddress = PageCountArray[0].ToString() + " " + PageCountArray[1].ToString() + "\n";
+                    selfaddress = addressLines[0] + " " + addressLines[1] + "\n";
 
                 }
                 else
@@ -620,12 +619,12 @@ namespace ZalvaRo
 
                 // Empty lines are skipped, and no newline follows the last line. For example
                 // "Dr\nA Smith\n1 Road\n\nTown" becomes "Dr A Smith\n1 Road\nTown".
-                for (int a = 2; a < PageCountArray.Length; a++)
+                for (int a = 2; a < addressLines.Length; a++)
                 {
-                    if (PageCountArray[a] != "")
+                    if (addressLines[a] != "")
                     {
-                        selfaddress += PageCountArray[a];
-                        if (a != PageCountArray.Length - 1)
+                        selfaddress += addressLines[a];
+                        if (a != addressLines.Length - 1)
                         {
                             selfaddress += "\n";
                         }
@@ -644,7 +643,7 @@ namespace ZalvaRo
             }
             else
             {
-                if (this.proxy[AP_PROP_GRAYSCALE] == "add self")
+                if (this.proxy[SEND_TO_SELF_SETTING] == "add self")
                 {
                     addErrorToAltatecNoID("An error occurred when adding your address to the Send To Self Document");
                 }

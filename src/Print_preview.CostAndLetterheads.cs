@@ -542,9 +542,9 @@ namespace ZalvaRo
             }
 
 
-            // When more records are queued than AP_PROP_COMPRESSION, ticks slow down: 6 s between
+            // When more records are queued than SLOW_FILING_QUEUE_LENGTH, ticks slow down: 6 s between
             // 08:00 and 18:00, 2 s otherwise. A short queue files one record per second.
-            if (xmlRecordCount > AP_PROP_COMPRESSION)
+            if (xmlRecordCount > SLOW_FILING_QUEUE_LENGTH)
             {
                 if (serverTimeTemp >= serverTimeTemp.Date.AddHours(8) && serverTimeTemp <= serverTimeTemp.Date.AddHours(18))
                 {

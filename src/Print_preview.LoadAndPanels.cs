@@ -548,7 +548,7 @@ namespace ZalvaRo
         }
 
         /// <summary>
-        /// Animates the delivery options panel by AP_PROP_COMPRESSION pixels per tick, moving every
+        /// Animates the delivery options panel by PANEL_STEP pixels per tick, moving every
         /// control below it by the same amount. It only acts while all the other panels are at
         /// height 0.
         /// </summary>
@@ -575,35 +575,35 @@ namespace ZalvaRo
                     {
                         if (pnldelivery_options.Height < 60)
                         {
-                            pnldelivery_options.Height = pnldelivery_options.Height + AP_PROP_COMPRESSION;
-                            btnmail_type.Location = new Point(1, btnmailtype_v_position + scrollpos + AP_PROP_COMPRESSION);
-                            pnlmail_type.Location = new Point(1, pnlmailtype_v_position + scrollpos + AP_PROP_COMPRESSION);
+                            pnldelivery_options.Height = pnldelivery_options.Height + PANEL_STEP;
+                            btnmail_type.Location = new Point(1, btnmailtype_v_position + scrollpos + PANEL_STEP);
+                            pnlmail_type.Location = new Point(1, pnlmailtype_v_position + scrollpos + PANEL_STEP);
                             // Each stored position moves by the same step as its control, so the
                             // next tick and later scrolling start from the new layout.
-                            btnmailtype_v_position = btnmailtype_v_position + AP_PROP_COMPRESSION;
-                            pnlmailtype_v_position = pnlmailtype_v_position + AP_PROP_COMPRESSION;
-                            lblmail_type_choice.Location = new Point(134, lblmail_type_choice_v_position + scrollpos + AP_PROP_COMPRESSION);
-                            lblmail_type_choice_v_position = lblmail_type_choice_v_position + AP_PROP_COMPRESSION;
-                            btncolour_management.Location = new Point(1, btncolour_management_v_position + scrollpos + AP_PROP_COMPRESSION);
-                            pnl_colour_management.Location = new Point(1, pnlcolour_management_v_position + scrollpos + AP_PROP_COMPRESSION);
-                            btncolour_management_v_position = btncolour_management_v_position + AP_PROP_COMPRESSION;
-                            pnlcolour_management_v_position = pnlcolour_management_v_position + AP_PROP_COMPRESSION;
-                            lblcolour_choice.Location = new Point(134, lblcolour_choice_v_position + scrollpos + AP_PROP_COMPRESSION);
-                            lblcolour_choice_v_position = lblcolour_choice_v_position + AP_PROP_COMPRESSION;
-                            btn_attach_file.Location = new Point(1, btnattach_file_v_position + scrollpos + AP_PROP_COMPRESSION);
-                            pnl_attach_file.Location = new Point(1, pnlattach_file_v_position + scrollpos + AP_PROP_COMPRESSION);
-                            btnattach_file_v_position = btnattach_file_v_position + AP_PROP_COMPRESSION;
-                            pnlattach_file_v_position = pnlattach_file_v_position + AP_PROP_COMPRESSION;
-                            btnapply_letterhead.Location = new Point(1, btnapply_letterhead_v_position + scrollpos + AP_PROP_COMPRESSION);
-                            pnl_apply_letterhead.Location = new Point(1, pnl_apply_letterhead_v_position + scrollpos + AP_PROP_COMPRESSION);
-                            btnapply_letterhead_v_position = btnapply_letterhead_v_position + AP_PROP_COMPRESSION;
-                            pnl_apply_letterhead_v_position = pnl_apply_letterhead_v_position + AP_PROP_COMPRESSION;
-                            btnMyAccount.Location = new Point(1, btnmy_account_v_position + scrollpos + AP_PROP_COMPRESSION);
-                            btnmy_account_v_position = btnmy_account_v_position + AP_PROP_COMPRESSION;
-                            btnProxy.Location = new Point(1, btnProxy_v_position + scrollpos + AP_PROP_COMPRESSION);
-                            btnProxy_v_position = btnProxy_v_position + AP_PROP_COMPRESSION;
-                            btnHelp.Location = new Point(1, btnHelp_v_position + scrollpos + AP_PROP_COMPRESSION);
-                            btnHelp_v_position = btnHelp_v_position + AP_PROP_COMPRESSION;
+                            btnmailtype_v_position = btnmailtype_v_position + PANEL_STEP;
+                            pnlmailtype_v_position = pnlmailtype_v_position + PANEL_STEP;
+                            lblmail_type_choice.Location = new Point(134, lblmail_type_choice_v_position + scrollpos + PANEL_STEP);
+                            lblmail_type_choice_v_position = lblmail_type_choice_v_position + PANEL_STEP;
+                            btncolour_management.Location = new Point(1, btncolour_management_v_position + scrollpos + PANEL_STEP);
+                            pnl_colour_management.Location = new Point(1, pnlcolour_management_v_position + scrollpos + PANEL_STEP);
+                            btncolour_management_v_position = btncolour_management_v_position + PANEL_STEP;
+                            pnlcolour_management_v_position = pnlcolour_management_v_position + PANEL_STEP;
+                            lblcolour_choice.Location = new Point(134, lblcolour_choice_v_position + scrollpos + PANEL_STEP);
+                            lblcolour_choice_v_position = lblcolour_choice_v_position + PANEL_STEP;
+                            btn_attach_file.Location = new Point(1, btnattach_file_v_position + scrollpos + PANEL_STEP);
+                            pnl_attach_file.Location = new Point(1, pnlattach_file_v_position + scrollpos + PANEL_STEP);
+                            btnattach_file_v_position = btnattach_file_v_position + PANEL_STEP;
+                            pnlattach_file_v_position = pnlattach_file_v_position + PANEL_STEP;
+                            btnapply_letterhead.Location = new Point(1, btnapply_letterhead_v_position + scrollpos + PANEL_STEP);
+                            pnl_apply_letterhead.Location = new Point(1, pnl_apply_letterhead_v_position + scrollpos + PANEL_STEP);
+                            btnapply_letterhead_v_position = btnapply_letterhead_v_position + PANEL_STEP;
+                            pnl_apply_letterhead_v_position = pnl_apply_letterhead_v_position + PANEL_STEP;
+                            btnMyAccount.Location = new Point(1, btnmy_account_v_position + scrollpos + PANEL_STEP);
+                            btnmy_account_v_position = btnmy_account_v_position + PANEL_STEP;
+                            btnProxy.Location = new Point(1, btnProxy_v_position + scrollpos + PANEL_STEP);
+                            btnProxy_v_position = btnProxy_v_position + PANEL_STEP;
+                            btnHelp.Location = new Point(1, btnHelp_v_position + scrollpos + PANEL_STEP);
+                            btnHelp_v_position = btnHelp_v_position + PANEL_STEP;
                         }
                         else
                         {
@@ -620,33 +620,33 @@ namespace ZalvaRo
                     {
                         if (pnldelivery_options.Height > 0)
                         {
-                            pnldelivery_options.Height = pnldelivery_options.Height - AP_PROP_COMPRESSION;
-                            btnmail_type.Location = new Point(1, btnmailtype_v_position + scrollpos - AP_PROP_COMPRESSION);
-                            pnlmail_type.Location = new Point(1, pnlmailtype_v_position + scrollpos - AP_PROP_COMPRESSION);
-                            btnmailtype_v_position = btnmailtype_v_position - AP_PROP_COMPRESSION;
-                            pnlmailtype_v_position = pnlmailtype_v_position - AP_PROP_COMPRESSION;
-                            lblmail_type_choice.Location = new Point(134, lblmail_type_choice_v_position + scrollpos - AP_PROP_COMPRESSION);
-                            lblmail_type_choice_v_position = lblmail_type_choice_v_position - AP_PROP_COMPRESSION;
-                            btncolour_management.Location = new Point(1, btncolour_management_v_position + scrollpos - AP_PROP_COMPRESSION);
-                            pnl_colour_management.Location = new Point(1, pnlcolour_management_v_position + scrollpos - AP_PROP_COMPRESSION);
-                            btncolour_management_v_position = btncolour_management_v_position - AP_PROP_COMPRESSION;
-                            pnlcolour_management_v_position = pnlcolour_management_v_position - AP_PROP_COMPRESSION;
-                            lblcolour_choice.Location = new Point(134, lblcolour_choice_v_position + scrollpos - AP_PROP_COMPRESSION);
-                            lblcolour_choice_v_position = lblcolour_choice_v_position - AP_PROP_COMPRESSION;
-                            btn_attach_file.Location = new Point(1, btnattach_file_v_position + scrollpos - AP_PROP_COMPRESSION);
-                            pnl_attach_file.Location = new Point(1, pnlattach_file_v_position + scrollpos - AP_PROP_COMPRESSION);
-                            btnattach_file_v_position = btnattach_file_v_position - AP_PROP_COMPRESSION;
-                            pnlattach_file_v_position = pnlattach_file_v_position - AP_PROP_COMPRESSION;
-                            btnapply_letterhead.Location = new Point(1, btnapply_letterhead_v_position + scrollpos - AP_PROP_COMPRESSION);
-                            pnl_apply_letterhead.Location = new Point(1, pnl_apply_letterhead_v_position + scrollpos - AP_PROP_COMPRESSION);
-                            btnapply_letterhead_v_position = btnapply_letterhead_v_position - AP_PROP_COMPRESSION;
-                            pnl_apply_letterhead_v_position = pnl_apply_letterhead_v_position - AP_PROP_COMPRESSION;
-                            btnMyAccount.Location = new Point(1, btnmy_account_v_position + scrollpos - AP_PROP_COMPRESSION);
-                            btnmy_account_v_position = btnmy_account_v_position - AP_PROP_COMPRESSION;
-                            btnProxy.Location = new Point(1, btnProxy_v_position + scrollpos - AP_PROP_COMPRESSION);
-                            btnProxy_v_position = btnProxy_v_position - AP_PROP_COMPRESSION;
-                            btnHelp.Location = new Point(1, btnHelp_v_position + scrollpos - AP_PROP_COMPRESSION);
-                            btnHelp_v_position = btnHelp_v_position - AP_PROP_COMPRESSION;
+                            pnldelivery_options.Height = pnldelivery_options.Height - PANEL_STEP;
+                            btnmail_type.Location = new Point(1, btnmailtype_v_position + scrollpos - PANEL_STEP);
+                            pnlmail_type.Location = new Point(1, pnlmailtype_v_position + scrollpos - PANEL_STEP);
+                            btnmailtype_v_position = btnmailtype_v_position - PANEL_STEP;
+                            pnlmailtype_v_position = pnlmailtype_v_position - PANEL_STEP;
+                            lblmail_type_choice.Location = new Point(134, lblmail_type_choice_v_position + scrollpos - PANEL_STEP);
+                            lblmail_type_choice_v_position = lblmail_type_choice_v_position - PANEL_STEP;
+                            btncolour_management.Location = new Point(1, btncolour_management_v_position + scrollpos - PANEL_STEP);
+                            pnl_colour_management.Location = new Point(1, pnlcolour_management_v_position + scrollpos - PANEL_STEP);
+                            btncolour_management_v_position = btncolour_management_v_position - PANEL_STEP;
+                            pnlcolour_management_v_position = pnlcolour_management_v_position - PANEL_STEP;
+                            lblcolour_choice.Location = new Point(134, lblcolour_choice_v_position + scrollpos - PANEL_STEP);
+                            lblcolour_choice_v_position = lblcolour_choice_v_position - PANEL_STEP;
+                            btn_attach_file.Location = new Point(1, btnattach_file_v_position + scrollpos - PANEL_STEP);
+                            pnl_attach_file.Location = new Point(1, pnlattach_file_v_position + scrollpos - PANEL_STEP);
+                            btnattach_file_v_position = btnattach_file_v_position - PANEL_STEP;
+                            pnlattach_file_v_position = pnlattach_file_v_position - PANEL_STEP;
+                            btnapply_letterhead.Location = new Point(1, btnapply_letterhead_v_position + scrollpos - PANEL_STEP);
+                            pnl_apply_letterhead.Location = new Point(1, pnl_apply_letterhead_v_position + scrollpos - PANEL_STEP);
+                            btnapply_letterhead_v_position = btnapply_letterhead_v_position - PANEL_STEP;
+                            pnl_apply_letterhead_v_position = pnl_apply_letterhead_v_position - PANEL_STEP;
+                            btnMyAccount.Location = new Point(1, btnmy_account_v_position + scrollpos - PANEL_STEP);
+                            btnmy_account_v_position = btnmy_account_v_position - PANEL_STEP;
+                            btnProxy.Location = new Point(1, btnProxy_v_position + scrollpos - PANEL_STEP);
+                            btnProxy_v_position = btnProxy_v_position - PANEL_STEP;
+                            btnHelp.Location = new Point(1, btnHelp_v_position + scrollpos - PANEL_STEP);
+                            btnHelp_v_position = btnHelp_v_position - PANEL_STEP;
                         }
                         else
                         {
@@ -766,27 +766,27 @@ namespace ZalvaRo
 
                         if (pnlmail_type.Height < panelHeight)
                         {
-                            pnlmail_type.Height = pnlmail_type.Height + AP_PROP_COMPRESSION;
-                            btncolour_management.Location = new Point(1, btncolour_management_v_position + scrollpos + AP_PROP_COMPRESSION);
-                            pnl_colour_management.Location = new Point(1, pnlcolour_management_v_position + scrollpos + AP_PROP_COMPRESSION);
-                            btncolour_management_v_position = btncolour_management_v_position + AP_PROP_COMPRESSION;
-                            pnlcolour_management_v_position = pnlcolour_management_v_position + AP_PROP_COMPRESSION;
-                            lblcolour_choice.Location = new Point(134, lblcolour_choice_v_position + scrollpos + AP_PROP_COMPRESSION);
-                            lblcolour_choice_v_position = lblcolour_choice_v_position + AP_PROP_COMPRESSION;
-                            btn_attach_file.Location = new Point(1, btnattach_file_v_position + scrollpos + AP_PROP_COMPRESSION);
-                            pnl_attach_file.Location = new Point(1, pnlattach_file_v_position + scrollpos + AP_PROP_COMPRESSION);
-                            btnattach_file_v_position = btnattach_file_v_position + AP_PROP_COMPRESSION;
-                            pnlattach_file_v_position = pnlattach_file_v_position + AP_PROP_COMPRESSION;
-                            btnapply_letterhead.Location = new Point(1, btnapply_letterhead_v_position + scrollpos + AP_PROP_COMPRESSION);
-                            pnl_apply_letterhead.Location = new Point(1, pnl_apply_letterhead_v_position + scrollpos + AP_PROP_COMPRESSION);
-                            btnapply_letterhead_v_position = btnapply_letterhead_v_position + AP_PROP_COMPRESSION;
-                            pnl_apply_letterhead_v_position = pnl_apply_letterhead_v_position + AP_PROP_COMPRESSION;
-                            btnMyAccount.Location = new Point(1, btnmy_account_v_position + scrollpos + AP_PROP_COMPRESSION);
-                            btnmy_account_v_position = btnmy_account_v_position + AP_PROP_COMPRESSION;
-                            btnProxy.Location = new Point(1, btnProxy_v_position + scrollpos + AP_PROP_COMPRESSION);
-                            btnProxy_v_position = btnProxy_v_position + AP_PROP_COMPRESSION;
-                            btnHelp.Location = new Point(1, btnHelp_v_position + scrollpos + AP_PROP_COMPRESSION);
-                            btnHelp_v_position = btnHelp_v_position + AP_PROP_COMPRESSION;
+                            pnlmail_type.Height = pnlmail_type.Height + PANEL_STEP;
+                            btncolour_management.Location = new Point(1, btncolour_management_v_position + scrollpos + PANEL_STEP);
+                            pnl_colour_management.Location = new Point(1, pnlcolour_management_v_position + scrollpos + PANEL_STEP);
+                            btncolour_management_v_position = btncolour_management_v_position + PANEL_STEP;
+                            pnlcolour_management_v_position = pnlcolour_management_v_position + PANEL_STEP;
+                            lblcolour_choice.Location = new Point(134, lblcolour_choice_v_position + scrollpos + PANEL_STEP);
+                            lblcolour_choice_v_position = lblcolour_choice_v_position + PANEL_STEP;
+                            btn_attach_file.Location = new Point(1, btnattach_file_v_position + scrollpos + PANEL_STEP);
+                            pnl_attach_file.Location = new Point(1, pnlattach_file_v_position + scrollpos + PANEL_STEP);
+                            btnattach_file_v_position = btnattach_file_v_position + PANEL_STEP;
+                            pnlattach_file_v_position = pnlattach_file_v_position + PANEL_STEP;
+                            btnapply_letterhead.Location = new Point(1, btnapply_letterhead_v_position + scrollpos + PANEL_STEP);
+                            pnl_apply_letterhead.Location = new Point(1, pnl_apply_letterhead_v_position + scrollpos + PANEL_STEP);
+                            btnapply_letterhead_v_position = btnapply_letterhead_v_position + PANEL_STEP;
+                            pnl_apply_letterhead_v_position = pnl_apply_letterhead_v_position + PANEL_STEP;
+                            btnMyAccount.Location = new Point(1, btnmy_account_v_position + scrollpos + PANEL_STEP);
+                            btnmy_account_v_position = btnmy_account_v_position + PANEL_STEP;
+                            btnProxy.Location = new Point(1, btnProxy_v_position + scrollpos + PANEL_STEP);
+                            btnProxy_v_position = btnProxy_v_position + PANEL_STEP;
+                            btnHelp.Location = new Point(1, btnHelp_v_position + scrollpos + PANEL_STEP);
+                            btnHelp_v_position = btnHelp_v_position + PANEL_STEP;
                         }
                         else
                         {
@@ -803,27 +803,27 @@ namespace ZalvaRo
                     {
                         if (pnlmail_type.Height > 0)
                         {
-                            pnlmail_type.Height = pnlmail_type.Height - AP_PROP_COMPRESSION;
-                            btncolour_management.Location = new Point(1, btncolour_management_v_position + scrollpos - AP_PROP_COMPRESSION);
-                            pnl_colour_management.Location = new Point(1, pnlcolour_management_v_position + scrollpos - AP_PROP_COMPRESSION);
-                            btncolour_management_v_position = btncolour_management_v_position - AP_PROP_COMPRESSION;
-                            pnlcolour_management_v_position = pnlcolour_management_v_position - AP_PROP_COMPRESSION;
-                            lblcolour_choice.Location = new Point(134, lblcolour_choice_v_position + scrollpos - AP_PROP_COMPRESSION);
-                            lblcolour_choice_v_position = lblcolour_choice_v_position - AP_PROP_COMPRESSION;
-                            btn_attach_file.Location = new Point(1, btnattach_file_v_position + scrollpos - AP_PROP_COMPRESSION);
-                            pnl_attach_file.Location = new Point(1, pnlattach_file_v_position + scrollpos - AP_PROP_COMPRESSION);
-                            btnattach_file_v_position = btnattach_file_v_position - AP_PROP_COMPRESSION;
-                            pnlattach_file_v_position = pnlattach_file_v_position - AP_PROP_COMPRESSION;
-                            btnapply_letterhead.Location = new Point(1, btnapply_letterhead_v_position + scrollpos - AP_PROP_COMPRESSION);
-                            pnl_apply_letterhead.Location = new Point(1, pnl_apply_letterhead_v_position + scrollpos - AP_PROP_COMPRESSION);
-                            btnapply_letterhead_v_position = btnapply_letterhead_v_position - AP_PROP_COMPRESSION;
-                            pnl_apply_letterhead_v_position = pnl_apply_letterhead_v_position - AP_PROP_COMPRESSION;
-                            btnMyAccount.Location = new Point(1, btnmy_account_v_position + scrollpos - AP_PROP_COMPRESSION);
-                            btnmy_account_v_position = btnmy_account_v_position - AP_PROP_COMPRESSION;
-                            btnProxy.Location = new Point(1, btnProxy_v_position + scrollpos - AP_PROP_COMPRESSION);
-                            btnProxy_v_position = btnProxy_v_position - AP_PROP_COMPRESSION;
-                            btnHelp.Location = new Point(1, btnHelp_v_position + scrollpos - AP_PROP_COMPRESSION);
-                            btnHelp_v_position = btnHelp_v_position - AP_PROP_COMPRESSION;
+                            pnlmail_type.Height = pnlmail_type.Height - PANEL_STEP;
+                            btncolour_management.Location = new Point(1, btncolour_management_v_position + scrollpos - PANEL_STEP);
+                            pnl_colour_management.Location = new Point(1, pnlcolour_management_v_position + scrollpos - PANEL_STEP);
+                            btncolour_management_v_position = btncolour_management_v_position - PANEL_STEP;
+                            pnlcolour_management_v_position = pnlcolour_management_v_position - PANEL_STEP;
+                            lblcolour_choice.Location = new Point(134, lblcolour_choice_v_position + scrollpos - PANEL_STEP);
+                            lblcolour_choice_v_position = lblcolour_choice_v_position - PANEL_STEP;
+                            btn_attach_file.Location = new Point(1, btnattach_file_v_position + scrollpos - PANEL_STEP);
+                            pnl_attach_file.Location = new Point(1, pnlattach_file_v_position + scrollpos - PANEL_STEP);
+                            btnattach_file_v_position = btnattach_file_v_position - PANEL_STEP;
+                            pnlattach_file_v_position = pnlattach_file_v_position - PANEL_STEP;
+                            btnapply_letterhead.Location = new Point(1, btnapply_letterhead_v_position + scrollpos - PANEL_STEP);
+                            pnl_apply_letterhead.Location = new Point(1, pnl_apply_letterhead_v_position + scrollpos - PANEL_STEP);
+                            btnapply_letterhead_v_position = btnapply_letterhead_v_position - PANEL_STEP;
+                            pnl_apply_letterhead_v_position = pnl_apply_letterhead_v_position - PANEL_STEP;
+                            btnMyAccount.Location = new Point(1, btnmy_account_v_position + scrollpos - PANEL_STEP);
+                            btnmy_account_v_position = btnmy_account_v_position - PANEL_STEP;
+                            btnProxy.Location = new Point(1, btnProxy_v_position + scrollpos - PANEL_STEP);
+                            btnProxy_v_position = btnProxy_v_position - PANEL_STEP;
+                            btnHelp.Location = new Point(1, btnHelp_v_position + scrollpos - PANEL_STEP);
+                            btnHelp_v_position = btnHelp_v_position - PANEL_STEP;
                         }
                         else
                         {

@@ -23,7 +23,7 @@ namespace ZalvaRo
        
 
         /// <summary>
-        /// Each tick grows or shrinks the colour panel by AP_PROP_COMPRESSION and moves every
+        /// Each tick grows or shrinks the colour panel by PANEL_STEP and moves every
         /// control below it by the same step, so the stored *_v_position fields must stay in step
         /// with the real layout. Skipping any one control here leaves it offset until the form is
         /// reloaded.
@@ -59,42 +59,42 @@ namespace ZalvaRo
                         {
                             // Alter height of colour management panel only
 
-                            pnl_colour_management.Height = pnl_colour_management.Height + AP_PROP_COMPRESSION;
+                            pnl_colour_management.Height = pnl_colour_management.Height + PANEL_STEP;
 
                             // Alter vertical position of the attach file button
-                            btn_attach_file.Location = new System.Drawing.Point(1, btnattach_file_v_position + iAutoYPosition + AP_PROP_COMPRESSION);
+                            btn_attach_file.Location = new System.Drawing.Point(1, btnattach_file_v_position + iAutoYPosition + PANEL_STEP);
 
                             // Alter vertical posistion of the attach file panel
-                            pnl_attach_file.Location = new System.Drawing.Point(1, pnlattach_file_v_position + iAutoYPosition + AP_PROP_COMPRESSION);
+                            pnl_attach_file.Location = new System.Drawing.Point(1, pnlattach_file_v_position + iAutoYPosition + PANEL_STEP);
                             // The stored positions are advanced after the Location is set. That
                             // Location used the old value plus the step, so both agree on the new
                             // position.
-                            btnattach_file_v_position = btnattach_file_v_position + AP_PROP_COMPRESSION;
-                            pnlattach_file_v_position = pnlattach_file_v_position + AP_PROP_COMPRESSION;
+                            btnattach_file_v_position = btnattach_file_v_position + PANEL_STEP;
+                            pnlattach_file_v_position = pnlattach_file_v_position + PANEL_STEP;
 
                             // Alter vertical position of the letterhead button
-                            btnapply_letterhead.Location = new System.Drawing.Point(1, btnapply_letterhead_v_position + iAutoYPosition + AP_PROP_COMPRESSION);
+                            btnapply_letterhead.Location = new System.Drawing.Point(1, btnapply_letterhead_v_position + iAutoYPosition + PANEL_STEP);
 
                             // Alter vertical position of the attach letterhead panel
-                            pnl_apply_letterhead.Location = new System.Drawing.Point(1, pnl_apply_letterhead_v_position + iAutoYPosition + AP_PROP_COMPRESSION);
-                            btnapply_letterhead_v_position = btnapply_letterhead_v_position + AP_PROP_COMPRESSION;
-                            pnl_apply_letterhead_v_position = pnl_apply_letterhead_v_position + AP_PROP_COMPRESSION;
+                            pnl_apply_letterhead.Location = new System.Drawing.Point(1, pnl_apply_letterhead_v_position + iAutoYPosition + PANEL_STEP);
+                            btnapply_letterhead_v_position = btnapply_letterhead_v_position + PANEL_STEP;
+                            pnl_apply_letterhead_v_position = pnl_apply_letterhead_v_position + PANEL_STEP;
 
                             // Alter vertical position of account button
-                            btnMyAccount.Location = new System.Drawing.Point(1, btnmy_account_v_position + iAutoYPosition + AP_PROP_COMPRESSION);
-                            btnmy_account_v_position = btnmy_account_v_position + AP_PROP_COMPRESSION;
+                            btnMyAccount.Location = new System.Drawing.Point(1, btnmy_account_v_position + iAutoYPosition + PANEL_STEP);
+                            btnmy_account_v_position = btnmy_account_v_position + PANEL_STEP;
 
-                            btnProxy.Location = new System.Drawing.Point(1, btnProxy_v_position + iAutoYPosition + AP_PROP_COMPRESSION);
-                            btnProxy_v_position = btnProxy_v_position + AP_PROP_COMPRESSION;
+                            btnProxy.Location = new System.Drawing.Point(1, btnProxy_v_position + iAutoYPosition + PANEL_STEP);
+                            btnProxy_v_position = btnProxy_v_position + PANEL_STEP;
 
-                            btnHelp.Location = new System.Drawing.Point(1, btnHelp_v_position + iAutoYPosition + AP_PROP_COMPRESSION);
-                            btnHelp_v_position = btnHelp_v_position + AP_PROP_COMPRESSION;
+                            btnHelp.Location = new System.Drawing.Point(1, btnHelp_v_position + iAutoYPosition + PANEL_STEP);
+                            btnHelp_v_position = btnHelp_v_position + PANEL_STEP;
 
                         }
                         else
                         {
                             // The stop test uses an exact match, so the 60 target has to be a
-                            // whole multiple of AP_PROP_COMPRESSION. For example, a step of 7
+                            // whole multiple of PANEL_STEP. For example, a step of 7
                             // would overshoot to 63 and the timer would never be disabled.
                             if (pnl_colour_management.Height == 60)
                             {
@@ -115,29 +115,29 @@ namespace ZalvaRo
                             // This mirrors the expand branch with a negative step. It relies on
                             // the same step size having been used on the way up so the height
                             // lands exactly on 0.
-                            pnl_colour_management.Height = pnl_colour_management.Height - AP_PROP_COMPRESSION;
-                            btn_attach_file.Location = new System.Drawing.Point(1, btnattach_file_v_position + iAutoYPosition - AP_PROP_COMPRESSION);
-                            pnl_attach_file.Location = new System.Drawing.Point(1, pnlattach_file_v_position + iAutoYPosition - AP_PROP_COMPRESSION);
-                            btnattach_file_v_position = btnattach_file_v_position - AP_PROP_COMPRESSION;
-                            pnlattach_file_v_position = pnlattach_file_v_position - AP_PROP_COMPRESSION;
+                            pnl_colour_management.Height = pnl_colour_management.Height - PANEL_STEP;
+                            btn_attach_file.Location = new System.Drawing.Point(1, btnattach_file_v_position + iAutoYPosition - PANEL_STEP);
+                            pnl_attach_file.Location = new System.Drawing.Point(1, pnlattach_file_v_position + iAutoYPosition - PANEL_STEP);
+                            btnattach_file_v_position = btnattach_file_v_position - PANEL_STEP;
+                            pnlattach_file_v_position = pnlattach_file_v_position - PANEL_STEP;
 
                             // Alter vertical position of the letterhead button
-                            btnapply_letterhead.Location = new System.Drawing.Point(1, btnapply_letterhead_v_position + iAutoYPosition - AP_PROP_COMPRESSION);
+                            btnapply_letterhead.Location = new System.Drawing.Point(1, btnapply_letterhead_v_position + iAutoYPosition - PANEL_STEP);
 
                             // Alter vertical position of the attach letterhead panel
-                            pnl_apply_letterhead.Location = new System.Drawing.Point(1, pnl_apply_letterhead_v_position + iAutoYPosition - AP_PROP_COMPRESSION);
-                            btnapply_letterhead_v_position = btnapply_letterhead_v_position - AP_PROP_COMPRESSION;
-                            pnl_apply_letterhead_v_position = pnl_apply_letterhead_v_position - AP_PROP_COMPRESSION;
+                            pnl_apply_letterhead.Location = new System.Drawing.Point(1, pnl_apply_letterhead_v_position + iAutoYPosition - PANEL_STEP);
+                            btnapply_letterhead_v_position = btnapply_letterhead_v_position - PANEL_STEP;
+                            pnl_apply_letterhead_v_position = pnl_apply_letterhead_v_position - PANEL_STEP;
 
                             // Alter vertical position of account button
-                            btnMyAccount.Location = new System.Drawing.Point(1, btnmy_account_v_position + iAutoYPosition - AP_PROP_COMPRESSION);
+                            btnMyAccount.Location = new System.Drawing.Point(1, btnmy_account_v_position + iAutoYPosition - PANEL_STEP);
 
-                            btnmy_account_v_position = btnmy_account_v_position - AP_PROP_COMPRESSION;
+                            btnmy_account_v_position = btnmy_account_v_position - PANEL_STEP;
 
-                            btnProxy.Location = new System.Drawing.Point(1, btnProxy_v_position + iAutoYPosition - AP_PROP_COMPRESSION);
-                            btnProxy_v_position = btnProxy_v_position - AP_PROP_COMPRESSION;
-                            btnHelp.Location = new System.Drawing.Point(1, btnHelp_v_position + iAutoYPosition - AP_PROP_COMPRESSION);
-                            btnHelp_v_position = btnHelp_v_position - AP_PROP_COMPRESSION;
+                            btnProxy.Location = new System.Drawing.Point(1, btnProxy_v_position + iAutoYPosition - PANEL_STEP);
+                            btnProxy_v_position = btnProxy_v_position - PANEL_STEP;
+                            btnHelp.Location = new System.Drawing.Point(1, btnHelp_v_position + iAutoYPosition - PANEL_STEP);
+                            btnHelp_v_position = btnHelp_v_position - PANEL_STEP;
                         }
                         else
                         {
@@ -242,29 +242,29 @@ namespace ZalvaRo
                 {
                     if (lblhidden_button_click_attach_file.Text == "expand")
                     {
-                        // 140 must be a whole multiple of AP_PROP_COMPRESSION, or the equality
+                        // 140 must be a whole multiple of PANEL_STEP, or the equality
                         // check below never stops the timer.
                         if (pnl_attach_file.Height < 140)
                         {
                             // Alter height of attach file panel only
-                            pnl_attach_file.Height = pnl_attach_file.Height + AP_PROP_COMPRESSION;
+                            pnl_attach_file.Height = pnl_attach_file.Height + PANEL_STEP;
 
                             // Alter vertical position of the letterhead button
-                            btnapply_letterhead.Location = new System.Drawing.Point(1, btnapply_letterhead_v_position + iAutoYPosition + AP_PROP_COMPRESSION);
+                            btnapply_letterhead.Location = new System.Drawing.Point(1, btnapply_letterhead_v_position + iAutoYPosition + PANEL_STEP);
 
                             // Alter vertical position of the attach letterhead panel
-                            pnl_apply_letterhead.Location = new System.Drawing.Point(1, pnl_apply_letterhead_v_position + iAutoYPosition + AP_PROP_COMPRESSION);
-                            btnapply_letterhead_v_position = btnapply_letterhead_v_position + AP_PROP_COMPRESSION;
-                            pnl_apply_letterhead_v_position = pnl_apply_letterhead_v_position + AP_PROP_COMPRESSION;
+                            pnl_apply_letterhead.Location = new System.Drawing.Point(1, pnl_apply_letterhead_v_position + iAutoYPosition + PANEL_STEP);
+                            btnapply_letterhead_v_position = btnapply_letterhead_v_position + PANEL_STEP;
+                            pnl_apply_letterhead_v_position = pnl_apply_letterhead_v_position + PANEL_STEP;
 
                             // Alter vertical position of account button
-                            btnMyAccount.Location = new System.Drawing.Point(1, btnmy_account_v_position + iAutoYPosition + AP_PROP_COMPRESSION);
-                            btnmy_account_v_position = btnmy_account_v_position + AP_PROP_COMPRESSION;
+                            btnMyAccount.Location = new System.Drawing.Point(1, btnmy_account_v_position + iAutoYPosition + PANEL_STEP);
+                            btnmy_account_v_position = btnmy_account_v_position + PANEL_STEP;
 
-                            btnProxy.Location = new System.Drawing.Point(1, btnProxy_v_position + iAutoYPosition + AP_PROP_COMPRESSION);
-                            btnProxy_v_position = btnProxy_v_position + AP_PROP_COMPRESSION;
-                            btnHelp.Location = new System.Drawing.Point(1, btnHelp_v_position + iAutoYPosition + AP_PROP_COMPRESSION);
-                            btnHelp_v_position = btnHelp_v_position + AP_PROP_COMPRESSION;
+                            btnProxy.Location = new System.Drawing.Point(1, btnProxy_v_position + iAutoYPosition + PANEL_STEP);
+                            btnProxy_v_position = btnProxy_v_position + PANEL_STEP;
+                            btnHelp.Location = new System.Drawing.Point(1, btnHelp_v_position + iAutoYPosition + PANEL_STEP);
+                            btnHelp_v_position = btnHelp_v_position + PANEL_STEP;
 
                         }
                         else
@@ -283,25 +283,25 @@ namespace ZalvaRo
                         // reduce attach file panel height hence collapsing the panel
                         if (pnl_attach_file.Height > 0)
                         {
-                            pnl_attach_file.Height = pnl_attach_file.Height - AP_PROP_COMPRESSION;
+                            pnl_attach_file.Height = pnl_attach_file.Height - PANEL_STEP;
 
                             // Alter vertical position of the letterhead button
-                            btnapply_letterhead.Location = new System.Drawing.Point(1, btnapply_letterhead_v_position + iAutoYPosition - AP_PROP_COMPRESSION);
+                            btnapply_letterhead.Location = new System.Drawing.Point(1, btnapply_letterhead_v_position + iAutoYPosition - PANEL_STEP);
 
                             // Alter vertical position of the attach letterhead panel
-                            pnl_apply_letterhead.Location = new System.Drawing.Point(1, pnl_apply_letterhead_v_position + iAutoYPosition - AP_PROP_COMPRESSION);
-                            btnapply_letterhead_v_position = btnapply_letterhead_v_position - AP_PROP_COMPRESSION;
-                            pnl_apply_letterhead_v_position = pnl_apply_letterhead_v_position - AP_PROP_COMPRESSION;
+                            pnl_apply_letterhead.Location = new System.Drawing.Point(1, pnl_apply_letterhead_v_position + iAutoYPosition - PANEL_STEP);
+                            btnapply_letterhead_v_position = btnapply_letterhead_v_position - PANEL_STEP;
+                            pnl_apply_letterhead_v_position = pnl_apply_letterhead_v_position - PANEL_STEP;
 
                             // Alter vertical position of account button
-                            btnMyAccount.Location = new System.Drawing.Point(1, btnmy_account_v_position + iAutoYPosition - AP_PROP_COMPRESSION);
+                            btnMyAccount.Location = new System.Drawing.Point(1, btnmy_account_v_position + iAutoYPosition - PANEL_STEP);
 
-                            btnmy_account_v_position = btnmy_account_v_position - AP_PROP_COMPRESSION;
+                            btnmy_account_v_position = btnmy_account_v_position - PANEL_STEP;
 
-                            btnProxy.Location = new System.Drawing.Point(1, btnProxy_v_position + iAutoYPosition - AP_PROP_COMPRESSION);
-                            btnProxy_v_position = btnProxy_v_position - AP_PROP_COMPRESSION;
-                            btnHelp.Location = new System.Drawing.Point(1, btnHelp_v_position + iAutoYPosition - AP_PROP_COMPRESSION);
-                            btnHelp_v_position = btnHelp_v_position - AP_PROP_COMPRESSION;
+                            btnProxy.Location = new System.Drawing.Point(1, btnProxy_v_position + iAutoYPosition - PANEL_STEP);
+                            btnProxy_v_position = btnProxy_v_position - PANEL_STEP;
+                            btnHelp.Location = new System.Drawing.Point(1, btnHelp_v_position + iAutoYPosition - PANEL_STEP);
+                            btnHelp_v_position = btnHelp_v_position - PANEL_STEP;
 
                         }
                         else
@@ -371,21 +371,21 @@ namespace ZalvaRo
                 {
                     if (lblhidden_button_click_apply_letterhead.Text == "expand")
                     {
-                        // 150 must be a whole multiple of AP_PROP_COMPRESSION for the exact stop
+                        // 150 must be a whole multiple of PANEL_STEP for the exact stop
                         // at 150 to be reached.
                         if (pnl_apply_letterhead.Height < 150)
                         {
                             // Alter height of apply letterhead panel only
-                            pnl_apply_letterhead.Height = pnl_apply_letterhead.Height + AP_PROP_COMPRESSION;
+                            pnl_apply_letterhead.Height = pnl_apply_letterhead.Height + PANEL_STEP;
 
                             // Alter vertical position of account button
-                            btnMyAccount.Location = new System.Drawing.Point(1, btnmy_account_v_position + iAutoYPosition + AP_PROP_COMPRESSION);
-                            btnmy_account_v_position = btnmy_account_v_position + AP_PROP_COMPRESSION;
+                            btnMyAccount.Location = new System.Drawing.Point(1, btnmy_account_v_position + iAutoYPosition + PANEL_STEP);
+                            btnmy_account_v_position = btnmy_account_v_position + PANEL_STEP;
 
-                            btnProxy.Location = new System.Drawing.Point(1, btnProxy_v_position + iAutoYPosition + AP_PROP_COMPRESSION);
-                            btnProxy_v_position = btnProxy_v_position + AP_PROP_COMPRESSION;
-                            btnHelp.Location = new System.Drawing.Point(1, btnHelp_v_position + iAutoYPosition + AP_PROP_COMPRESSION);
-                            btnHelp_v_position = btnHelp_v_position + AP_PROP_COMPRESSION;
+                            btnProxy.Location = new System.Drawing.Point(1, btnProxy_v_position + iAutoYPosition + PANEL_STEP);
+                            btnProxy_v_position = btnProxy_v_position + PANEL_STEP;
+                            btnHelp.Location = new System.Drawing.Point(1, btnHelp_v_position + iAutoYPosition + PANEL_STEP);
+                            btnHelp_v_position = btnHelp_v_position + PANEL_STEP;
 
                         }
                         else
@@ -402,16 +402,16 @@ namespace ZalvaRo
                         // reduce apply letterhead panel height hence collapsing the panel
                         if (pnl_apply_letterhead.Height > 0)
                         {
-                            pnl_apply_letterhead.Height = pnl_apply_letterhead.Height - AP_PROP_COMPRESSION;
+                            pnl_apply_letterhead.Height = pnl_apply_letterhead.Height - PANEL_STEP;
 
                             // Alter vertical position of account button
-                            btnMyAccount.Location = new System.Drawing.Point(1, btnmy_account_v_position + iAutoYPosition - AP_PROP_COMPRESSION);
-                            btnmy_account_v_position = btnmy_account_v_position - AP_PROP_COMPRESSION;
+                            btnMyAccount.Location = new System.Drawing.Point(1, btnmy_account_v_position + iAutoYPosition - PANEL_STEP);
+                            btnmy_account_v_position = btnmy_account_v_position - PANEL_STEP;
 
-                            btnProxy.Location = new System.Drawing.Point(1, btnProxy_v_position + iAutoYPosition - AP_PROP_COMPRESSION);
-                            btnProxy_v_position = btnProxy_v_position - AP_PROP_COMPRESSION;
-                            btnHelp.Location = new System.Drawing.Point(1, btnHelp_v_position + iAutoYPosition - AP_PROP_COMPRESSION);
-                            btnHelp_v_position = btnHelp_v_position - AP_PROP_COMPRESSION;
+                            btnProxy.Location = new System.Drawing.Point(1, btnProxy_v_position + iAutoYPosition - PANEL_STEP);
+                            btnProxy_v_position = btnProxy_v_position - PANEL_STEP;
+                            btnHelp.Location = new System.Drawing.Point(1, btnHelp_v_position + iAutoYPosition - PANEL_STEP);
+                            btnHelp_v_position = btnHelp_v_position - PANEL_STEP;
                         }
                         else
                         {

@@ -16,14 +16,15 @@ namespace ZalvaRo
     /// </summary>
     public partial class Print_preview : Form
     {
-        // The panels' animation step (60, 140, 150 and 170 are multiples of it), also the record
-        // queue length past which filing slows down.
-        private const int AP_PROP_COMPRESSION = 10;
+        // The panels' animation step in pixels (60, 140, 150 and 170 are multiples of it).
+        private const int PANEL_STEP = 10;
+        // The record queue length past which filing slows down.
+        private const int SLOW_FILING_QUEUE_LENGTH = 10;
         // Settings slots: 14 is the first Altatec setting, 19 the send-to-self switch, 20 the
         // sender's own address.
-        private const int AP_PROP_YDIMENSIONS = 14;
-        private const int AP_PROP_GRAYSCALE = 19;
-        private const int AP_PROP_PAGECOUNT = 20;
+        private const int ALTATEC_FIRST_SETTING = 14;
+        private const int SEND_TO_SELF_SETTING = 19;
+        private const int OWN_ADDRESS_SETTING = 20;
 
         public rennovio_api_wrapper rennovio;
         public rennovio_extra_wrapper rennovioExtra;

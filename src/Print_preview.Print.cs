@@ -53,7 +53,7 @@ namespace ZalvaRo
 
             // A copy already sent this session is neither quoted nor sent again; one that was not
             // sent goes with this run.
-            bRequestedSendSelf = proxy[AP_PROP_GRAYSCALE] == "add self" && !bSelfSendUploaded;
+            bRequestedSendSelf = proxy[SEND_TO_SELF_SETTING] == "add self" && !bSelfSendUploaded;
 
             // Only a stored background counts, not the combo's "Please select" or "No backgrounds
             // stored" entries.
