@@ -219,7 +219,7 @@ namespace ZalvaRo
 
                 MyBox.Show("The " + buildDetails.APP_NAME + " Print Client needs to restart for changes to take effect.",
                     "Proxy Settings", MessageBoxButtons.OK, MessageBoxIcon.Asterisk,
-                    MessageBoxDefaultButton.Button1, (System.Windows.Forms.MessageBoxOptions)0x1000, this);
+                    MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
 
                 // The restart is started by throwing RestartApp with the current PDF name. This
                 // handler does not catch it.
@@ -388,7 +388,7 @@ namespace ZalvaRo
                     pctPreview.Image = pctPreview.ErrorImage;
                     MyBox.Show("There was an error loading the preview image:\n\n" +
                         e.Error.Message + "\n\nThe document seems unaffected, and you may still be able to send it to rennovio.", "Error Loading Image",
-                            MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (System.Windows.Forms.MessageBoxOptions)0x1000, this);
+                            MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                     imageLoadTry = 1;
                 }
                 else
@@ -485,7 +485,7 @@ namespace ZalvaRo
                     // interval below 1000 ms gives 0.
                     int lTime = numFiles * (timerFileXml.Interval / 1000);
 
-                    DialogResult canceldialog = MyBox.Show("The program is still submitting records to Altatec.\n\nThis should take approximately " + lTime + " seconds to complete.\n\nAre you sure you want to quit the program?", "Processing", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, (System.Windows.Forms.MessageBoxOptions)0x1000, this);
+                    DialogResult canceldialog = MyBox.Show("The program is still submitting records to Altatec.\n\nThis should take approximately " + lTime + " seconds to complete.\n\nAre you sure you want to quit the program?", "Processing", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
 
                     if (canceldialog == DialogResult.Yes)
                     {
@@ -518,7 +518,7 @@ namespace ZalvaRo
                 if (!bForceClose)
                 {
                     if (MyBox.Show("Are you sure you want to cancel this print?", "Cancel Print?",
-                            MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, (System.Windows.Forms.MessageBoxOptions)0x1000, this) == DialogResult.Yes)
+                            MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this) == DialogResult.Yes)
                     {
                         // The preview image is disposed before the temp files are deleted.
                         if (pctPreview.Image != null)
@@ -664,7 +664,7 @@ namespace ZalvaRo
                 // Any exception during a tick is shown to the user and the timer keeps running.
                 MyBox.Show("There has been an error in the timerdelivery_option_panel_Tick process", "Error",
                     MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, 
-                    (System.Windows.Forms.MessageBoxOptions)0x1000, this);
+                    MessageBoxSystemModal, this);
             }
         }
 
@@ -839,7 +839,7 @@ namespace ZalvaRo
             {
                 MyBox.Show("There has been an error in the timermail_type_panel_Tick process", "Error",
                     MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
-                    (System.Windows.Forms.MessageBoxOptions)0x1000, this);
+                    MessageBoxSystemModal, this);
             }
         }
 

@@ -156,7 +156,7 @@ namespace ZalvaRo
             {
                 // Any layout exception is reported and swallowed. The timer stays enabled, so the
                 // message can appear again on every tick.
-                MyBox.Show("There has been an error in the timercolour_management_panel_Tick process", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                MyBox.Show("There has been an error in the timercolour_management_panel_Tick process", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
             }
         }
 
@@ -318,7 +318,7 @@ namespace ZalvaRo
             catch
             {
                 // The error is reported and the timer stays enabled, so it can repeat every tick.
-                MyBox.Show("There has been an error in the timerattach_file_panel_Tick process", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                MyBox.Show("There has been an error in the timerattach_file_panel_Tick process", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
             }
         }
 
@@ -426,7 +426,7 @@ namespace ZalvaRo
             }
             catch
             {
-                MyBox.Show("There has been an error in the timerapply_letterhead_panel_Tick process", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                MyBox.Show("There has been an error in the timerapply_letterhead_panel_Tick process", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
             }
         }
 
@@ -575,7 +575,7 @@ namespace ZalvaRo
             // the user clicks them.
             if (sUsername == "" || sUsername == "Username" || sPassword == "" || sPassword == "Password")   // guard against
             {
-                newAccount = MyBox.Show("Please ensure that you have entered your username and password.\n\nDo you need to create an account?", "Login Required", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                newAccount = MyBox.Show("Please ensure that you have entered your username and password.\n\nDo you need to create an account?", "Login Required", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                 if (newAccount == DialogResult.Yes)
                 {
                     Main_Form new_acc = new Main_Form("stage1");
@@ -620,7 +620,7 @@ namespace ZalvaRo
                                 lblbalance_value.Visible = true;
                                 lblbalance_value.Text = "N/A";
 
-                                MyBox.Show(sCreditBalance, "Invalid Request", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                                MyBox.Show(sCreditBalance, "Invalid Request", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                             }
                         }
                     }
@@ -628,7 +628,7 @@ namespace ZalvaRo
                 else    // login failed
                 {
                     string sLoginError = rennovio.GetErrorMessage();
-                    newAccount = MyBox.Show("There was a problem logging in: " + sLoginError + "\n\nDo you need to create an account?", "Error", MessageBoxButtons.YesNo, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                    newAccount = MyBox.Show("There was a problem logging in: " + sLoginError + "\n\nDo you need to create an account?", "Error", MessageBoxButtons.YesNo, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
 
                     if (newAccount == DialogResult.Yes)
                     {
@@ -690,7 +690,7 @@ namespace ZalvaRo
 
                 if (sUsername == "" || sUsername == "Username" || sPassword == "" || sPassword == "Password")   // guard against
                 {
-                    newAccount = MyBox.Show("Please ensure that you have entered your username and password.\n\nDo you need to create an account?", "Login Required", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                    newAccount = MyBox.Show("Please ensure that you have entered your username and password.\n\nDo you need to create an account?", "Login Required", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                     if (newAccount == DialogResult.Yes)
                     {
                         Main_Form new_acc = new Main_Form("stage1");
@@ -733,7 +733,7 @@ namespace ZalvaRo
                                     // that matches. Comparing in lower case accepts ".PDF" too.
                                     if (fiMyTest.Extension.ToLower() != "pdf" && fiMyTest.Extension.ToLower() != ".pdf")
                                     {
-                                        MyBox.Show("You may only upload backgrounds in pdf format.", "Non-PDF Attachment", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                                        MyBox.Show("You may only upload backgrounds in pdf format.", "Non-PDF Attachment", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                                     }
                                     else
                                     {
@@ -745,7 +745,7 @@ namespace ZalvaRo
                                 }
                                 else
                                 {
-                                    MyBox.Show("Error: " + fiMyTest.Name.ToString() + " cannot be found.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                                    MyBox.Show("Error: " + fiMyTest.Name.ToString() + " cannot be found.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                                 }
                             }
                             else
@@ -761,7 +761,7 @@ namespace ZalvaRo
                     else    // login failed
                     {
                         string sLoginError = rennovio.GetErrorMessage();
-                        MyBox.Show("There was problem logging in: " + sLoginError, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                        MyBox.Show("There was problem logging in: " + sLoginError, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                         txtUser.Focus();
                     }
                 }
@@ -800,7 +800,7 @@ namespace ZalvaRo
                                 btnload_backgrounds.Enabled = true;
                             }
 
-                           DialogResult uploadedAndAttach = MyBox.Show("Background successfully uploaded to rennovio.\r\n\r\nWould you like to apply the uploaded letterhead to this mailing?", "Success", MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                           DialogResult uploadedAndAttach = MyBox.Show("Background successfully uploaded to rennovio.\r\n\r\nWould you like to apply the uploaded letterhead to this mailing?", "Success", MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                            if (uploadedAndAttach == DialogResult.Yes)
                            {
                                // The list is reloaded before selecting, so the new file is
@@ -813,19 +813,19 @@ namespace ZalvaRo
                         else
                         {
                             string sUploadResult = rennovio.GetErrorMessage();
-                            MyBox.Show("There was a problem uploading your file: " + sUploadResult, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                            MyBox.Show("There was a problem uploading your file: " + sUploadResult, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                         }
                     }
                     else
                     {
-                        MyBox.Show("Upload was unsuccessful. Background files are required to be A4 Size and Portrait Orientation.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                        MyBox.Show("Upload was unsuccessful. Background files are required to be A4 Size and Portrait Orientation.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                     }
                 }
                 else
                 {
                     txtupload_new_background.Text = "";
                     btnbrowse_new_background.Text = "Browse";
-                    MyBox.Show("Error: " + fiMyTest.Name.ToString() + " cannot be found.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                    MyBox.Show("Error: " + fiMyTest.Name.ToString() + " cannot be found.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                 }
             }
         }
@@ -857,7 +857,7 @@ namespace ZalvaRo
 
             if (sUsername == "" || sUsername == "Username" || sPassword == "" || sPassword == "Password")   // guard against
             {
-                newAccount = MyBox.Show("Please ensure that you have entered your username and password.\n\nDo you need to create an account?", "Login Required", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                newAccount = MyBox.Show("Please ensure that you have entered your username and password.\n\nDo you need to create an account?", "Login Required", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                 if (newAccount == DialogResult.Yes)
                 {
                     Main_Form new_acc = new Main_Form("stage1");
@@ -934,7 +934,7 @@ namespace ZalvaRo
                     else    // background not found
                     {
                         string sUploadResult = rennovio.GetErrorMessage();
-                        MyBox.Show("There was a problem accessing your stored letterheads: " + sUploadResult, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                        MyBox.Show("There was a problem accessing your stored letterheads: " + sUploadResult, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                         if (btnload_backgrounds.Text == "Refresh")
                         {
                             btnload_backgrounds.Text = "Load";
@@ -945,7 +945,7 @@ namespace ZalvaRo
                 else    // login failed
                 {
                     string sLoginError = rennovio.GetErrorMessage();
-                    MyBox.Show("There was problem logging in: " + sLoginError, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                    MyBox.Show("There was problem logging in: " + sLoginError, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                     if (btnload_backgrounds.Text == "Refresh")
                     {
                         btnload_backgrounds.Text = "Load";

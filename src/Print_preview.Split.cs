@@ -60,7 +60,7 @@ namespace ZalvaRo
                     {
                         MyBox.Show("You must enter a Keyword that appears at the head of each letter.",
                             "Missing Keyword", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
-                            (MessageBoxOptions)4096, this);
+                            MessageBoxSystemModal, this);
                         bLoading = false;
                         return;
                     }
@@ -69,7 +69,7 @@ namespace ZalvaRo
                     {
                         MyBox.Show("You must enter a valid set of coordinates where the keyword appears on the first page of a letter.\n\n- Click the 'Draw Area' button to draw around the keyword on the preview or,\n- Enter the coordinates manually in the correct format (Left,Top,Width,Height).",
                             "Missing/Incorrect Keyword Coordinates", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
-                            (MessageBoxOptions)4096, this);
+                            MessageBoxSystemModal, this);
                         bLoading = false;
                         return;
                     }
@@ -87,7 +87,7 @@ namespace ZalvaRo
                     {
                         MyBox.Show("Valid Keyword Coordinates must be entered. Make sure only Numbers and Commas are within the Coordinate text box.",
                             "Missing/Incorrect Keyword Coordinates", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
-                            (MessageBoxOptions)4096, this);
+                            MessageBoxSystemModal, this);
                         bLoading = false;
                         return;
                     }
@@ -118,7 +118,7 @@ namespace ZalvaRo
                     {
                         MyBox.Show("You must enter a valid Side Split Count, greater than Zero.",
                             "Invalid Side Split Count", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
-                            (MessageBoxOptions)4096, this);
+                            MessageBoxSystemModal, this);
                         bLoading = false;
                         return;
                     }
@@ -128,7 +128,7 @@ namespace ZalvaRo
                     {
                         MyBox.Show("You will not be able to print letters greater than " + MAX_SIDES + " sides. Please enter a lower number.",
                             "Split Count too high", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
-                            (MessageBoxOptions)4096, this);
+                            MessageBoxSystemModal, this);
                         bLoading = false;
                         return;
                     }
@@ -166,12 +166,12 @@ namespace ZalvaRo
                     " printer.\nPlease close the print client, select 'Send PDF to " + buildDetails.APP_NAME +
                     "' from the Start menu, and select your PDF in the resulting dialog.",
                              "Splitting Exception", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
-                             (MessageBoxOptions)4096, this);
+                             MessageBoxSystemModal, this);
                     }
                     else
 
                         MyBox.Show("There was a problem splitting this document:\n\n" + e1.Message, "Splitting Exception", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
-                            (MessageBoxOptions)4096, this);
+                            MessageBoxSystemModal, this);
                 }
 
                 if (mergeCount == -1)

@@ -89,7 +89,7 @@ namespace ZalvaRo
                             pctPreview.Visible = true;
                             MyBox.Show("Error - one or more of your file attachments are not A4 size or are inaccessible.\n\nPlease check the size of your attachments and ensure they are not password protected, empty or corrupted." +
                                 (bRequestedSendSelf ? "\n\nYour send to self " + (bIsPostcard ? "postcard " : "letter ") + "was not sent." : ""), "Attachment Error",
-                                   MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, this);
+                                   MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                             btn_attach_automatic();
                             bTimedUpload = false;
                             this.bTimedUploadProcessing = false;
@@ -155,7 +155,7 @@ namespace ZalvaRo
                             MyBox.Show("There was a problem uploading " + ((qiFaledLetterIndex.Count < this.lstSplit.Items.Count) ? "some" : "all") + " of your "+ (bIsPostcard? "postcards." : "letters.") +" They are highlighted red in the Split List, with a reason for the failure. Any problem attachments will also be highlighted in their own list.\n\n" +
                                 "Clicking Re-Print will attempt to re-print only the failed "+(bIsPostcard? "postcards," : "letters,") +" though you may have to return to " +
                                 "your original mail-merged document and re-print only the failed ones to the " + buildDetails.APP_NAME + " printer. " +
-                                "\nPlease make sure you can open any attachments normally in your default PDF reader, before adding them to the Attach list.", "Error Adding Attachments", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, this);
+                                "\nPlease make sure you can open any attachments normally in your default PDF reader, before adding them to the Attach list.", "Error Adding Attachments", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
 
                             // A panel height of 0 means the mail type panel is collapsed. Clicking
                             // its button expands it before it is scrolled into view.
@@ -167,11 +167,11 @@ namespace ZalvaRo
                             this.panelButtons.ScrollControlIntoView(this.btnmail_type);
                             if (bSelfSendError)
                             {
-                                MyBox.Show("There was an error when uploading your send to self " + (bIsPostcard ? "postcard." : "letter."), "Self Send Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, this);
+                                MyBox.Show("There was an error when uploading your send to self " + (bIsPostcard ? "postcard." : "letter."), "Self Send Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                             }
                             else if (bSelfSendUploaded && !bNotifiedSelfSendSuccess)
                             {
-                                MyBox.Show("Your send to self " + (bIsPostcard ? "postcard " : "letter ") + "was sent successfully.", "Self Send Confirmation", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, this);
+                                MyBox.Show("Your send to self " + (bIsPostcard ? "postcard " : "letter ") + "was sent successfully.", "Self Send Confirmation", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                                 bNotifiedSelfSendSuccess = true;
                             }
 
@@ -179,7 +179,7 @@ namespace ZalvaRo
                             {
                                 DialogResult res1 = MyBox.Show("Errors have been recorded when creating the files for posting to the Altatec system.\r\n\r\n" +
                                 "Would you like to view the error report?",
-                                "View Error Log?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, this);
+                                "View Error Log?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
 
                                 if (res1 == DialogResult.Yes)
                                 {
@@ -198,7 +198,7 @@ namespace ZalvaRo
                                 " of your "+ (bIsPostcard? "postcards." : "letters.") +" They are highlighted red in the Split List, with a reason for the failure." +
                                 "\n\nClicking Re-Print will attempt to re-print only the failed "+(bIsPostcard? "postcards," : "letters,") +" though you may have to return to "+
                                 "your original mail-merged document and re-print only the failed ones to the " + buildDetails.APP_NAME + " printer.",
-                                "Error Uploading Letters", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, this);
+                                "Error Uploading Letters", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
 
                             if (this.pnlmail_type.Height == 0)
                             {
@@ -208,11 +208,11 @@ namespace ZalvaRo
                             this.panelButtons.ScrollControlIntoView(this.btnmail_type);
                             if (bSelfSendError)
                             {
-                                MyBox.Show("There was an error when uploading your send to self " + (bIsPostcard ? "postcard." : "letter."), "Self Send Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, this);
+                                MyBox.Show("There was an error when uploading your send to self " + (bIsPostcard ? "postcard." : "letter."), "Self Send Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                             }
                             else if (bSelfSendUploaded && !bNotifiedSelfSendSuccess)
                             {
-                                MyBox.Show("Your send to self " + (bIsPostcard ? "postcard " : "letter ") + "was sent successfully.", "Self Send Confirmation", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, this);
+                                MyBox.Show("Your send to self " + (bIsPostcard ? "postcard " : "letter ") + "was sent successfully.", "Self Send Confirmation", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                                 bNotifiedSelfSendSuccess = true;
                             }
 
@@ -220,7 +220,7 @@ namespace ZalvaRo
                             {
                                 DialogResult res1 = MyBox.Show("Errors have been recorded when creating the files for posting to the Altatec system.\r\n\r\n" +
                                 "Would you like to view the error report?",
-                                "View Error Log?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, this);
+                                "View Error Log?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
 
                                 if (res1 == DialogResult.Yes)
                                 {
@@ -241,15 +241,15 @@ namespace ZalvaRo
                     {
                         this.SetConstantStatusBarMessage("Letters Uploaded!");
                         MyBox.Show("Your document" + (this.bSingleUpload ? " has" : "s have") + " been successfully submitted to " + buildDetails.APP_NAME + ".\nClick OK to close.",
-                            "Done!", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, this);
+                            "Done!", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
 
                         if (bSelfSendError && !bNotifiedSelfSendSuccess)
                         {
-                            MyBox.Show("There was an error when uploading your send to self " + (bIsPostcard ? "postcard." : "letter.") + "\nAny other documents have been processed successfully.", "Self Send Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, this);
+                            MyBox.Show("There was an error when uploading your send to self " + (bIsPostcard ? "postcard." : "letter.") + "\nAny other documents have been processed successfully.", "Self Send Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                         }
                         else if (bSelfSendUploaded && !bNotifiedSelfSendSuccess)
                         {
-                            MyBox.Show("Your send to self " + (bIsPostcard? "postcard " : "letter ") + "was sent successfully.", "Self Send Confirmation", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, this);
+                            MyBox.Show("Your send to self " + (bIsPostcard? "postcard " : "letter ") + "was sent successfully.", "Self Send Confirmation", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                             bNotifiedSelfSendSuccess = true;
                         }
 
@@ -266,7 +266,7 @@ namespace ZalvaRo
                         {
                             DialogResult res1 = MyBox.Show("Errors have been recorded when creating the files for posting to the Altatec system.\r\n\r\n" +
                                 "Would you like to view the error report?",
-                                "View Error Log?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, this);
+                                "View Error Log?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
 
                             if (res1 == DialogResult.Yes)
                             {
@@ -338,7 +338,7 @@ namespace ZalvaRo
                                     MyBox.Show("There was an error attaching '" + this.lstAttach.Items[0].Text + "' to your letter.\n\n" +
                                         "Please make sure all attachments can be opened normally in your default PDF reader, before adding as an attachment." + 
                                         (bRequestedSendSelf ? "\n\nYour send to self " + (bIsPostcard ? "postcard " : "letter ") + "was not sent." : ""),
-                                        "Attachment Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, this);
+                                        "Attachment Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
 
                                     bTimedUploadProcessing = false;
                                     return;
@@ -386,7 +386,7 @@ namespace ZalvaRo
                                             MyBox.Show("There was an error attaching '" + this.lstAttach.Items[index].Text + "' to your letter.\n\n" +
                                                 "Please make sure all attachments can be opened normally in your default PDF reader, before adding as an attachment." +
                                                 (bRequestedSendSelf ? "\n\nYour send to self " + (bIsPostcard ? "postcard " : "letter ") + "was not sent." : ""), "Attachment Error",
-                                                MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, this);
+                                                MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                                             bTimedUploadProcessing = false;
                                             return;
                                         }
@@ -501,7 +501,7 @@ namespace ZalvaRo
                                 }
 
                                 MyBox.Show(infoMsg,
-                                    "Incompatible rennovio Document", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, this);
+                                    "Incompatible rennovio Document", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
 
                                 SetConstantStatusBarMessage(String.Format("The Document submitted " + (this.bSingleUpload ? "" : "(" + (this.iTimedUploadIterator + 1).ToString("D4") + ")") + "has more than {0} sides.", MAX_SIDES));
 
@@ -629,14 +629,14 @@ namespace ZalvaRo
                                         MyBox.Show("There was an error uploading your document:\n\n" + errString + "\n\n" + 
                                             (errString == "You have insufficient credit to post this mail item.\r\n\r\nPlease add funds to your account via the 'My Account' button."?"":
                                             "Please examine the failed "+ (bIsPostcard? "postcard" : "letter") +" and re-print, or split if needed."),
-                                            "Mail Merge Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, this);
+                                            "Mail Merge Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                                         if (bSelfSendError)
                                         {
-                                            MyBox.Show("There was an error when uploading your send to self " + (bIsPostcard ? "postcard." : "letter."), "Self Send Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, this);
+                                            MyBox.Show("There was an error when uploading your send to self " + (bIsPostcard ? "postcard." : "letter."), "Self Send Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                                         }
                                         else if (bSelfSendUploaded && !bNotifiedSelfSendSuccess)
                                         {
-                                            MyBox.Show("Your send to self " + (bIsPostcard ? "postcard " : "letter ") + "was sent successfully.", "Self Send Confirmation", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, this);
+                                            MyBox.Show("Your send to self " + (bIsPostcard ? "postcard " : "letter ") + "was sent successfully.", "Self Send Confirmation", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                                             bNotifiedSelfSendSuccess = true;
                                         }
                                         this.EnableAllControls();
@@ -881,7 +881,7 @@ namespace ZalvaRo
                     // the list.
                     if (info.Extension.ToLower() != "pdf" && info.Extension.ToLower() != ".pdf")
                     {
-                        MyBox.Show("You may only attach PDF documents to your letter(s).", "Non-PDF Attachment", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x1000, this);
+                        MyBox.Show("You may only attach PDF documents to your letter(s).", "Non-PDF Attachment", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                         return;
                     }
                     // The full path is stored as the item key (Name). The checks and merges read

@@ -179,7 +179,7 @@ namespace ZalvaRo {
                 try {
                     readSavedDetails = ReadDetails();
                 } catch (BadPaddingException e) {
-                    MyBox.Show(e.Message, "Details Read Failure", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                    MyBox.Show(e.Message, "Details Read Failure", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                 } catch (Exception e) {
                     throw e;
                 }
@@ -205,7 +205,7 @@ namespace ZalvaRo {
                         }
                         retry = false;
                     } catch (Exception e) {
-                        if (DialogResult.Yes == MyBox.Show("There was a problem connecting to the " + buildDetails.APP_NAME + " web service:\n\n" + e.Message + "\n\nWould you like to change the Proxy Settings?\n\nClick No to close the print client.", "Connection Error", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this)) {
+                        if (DialogResult.Yes == MyBox.Show("There was a problem connecting to the " + buildDetails.APP_NAME + " web service:\n\n" + e.Message + "\n\nWould you like to change the Proxy Settings?\n\nClick No to close the print client.", "Connection Error", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this)) {
                             proxy p = new proxy(true);
                             p.setSettings(proxy);
                             p.ShowDialog();
@@ -250,7 +250,7 @@ namespace ZalvaRo {
                     // The new-version prompt sets init to 0 when the user chooses to visit the
                     // website. The check below then cleans up temp files and stops loading.
                     if (isNewerVersionReady(buildDetails.VERSION_NUMBER, rennovio.getLatestVersionNumber())) {
-                        if (MyBox.Show("A new version (" + rennovio.getLatestVersionNumber() + ") is availiable from the " + buildDetails.APP_NAME + " website. It is recommended that you download and install this version, as it will provide the best stability, and new features.\n\nWould you like to close this preview, and proceed to the website?", "New Version Availiable", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this) == DialogResult.Yes) {
+                        if (MyBox.Show("A new version (" + rennovio.getLatestVersionNumber() + ") is availiable from the " + buildDetails.APP_NAME + " website. It is recommended that you download and install this version, as it will provide the best stability, and new features.\n\nWould you like to close this preview, and proceed to the website?", "New Version Availiable", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this) == DialogResult.Yes) {
                             Process.Start("https://www.printclient.example/");
                             init = 0;
                         }
@@ -338,7 +338,7 @@ namespace ZalvaRo {
 
                 FileInfo fil = pdfName == "" ? null : new FileInfo(pdfName);
                 if (fil == null || !fil.Exists) {
-                    MyBox.Show("The Document to open cannot be found (" + pdfName + ")", "Missing Document", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                    MyBox.Show("The Document to open cannot be found (" + pdfName + ")", "Missing Document", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                     closing = true;
                     init = 0;
                 } else {
@@ -438,7 +438,7 @@ namespace ZalvaRo {
                     } else if (!bPDFPrinted) {
                         if (pageCount == ERR_NOT_A4) {
                             string appName = buildDetails.APP_NAME;
-                            if (MyBox.Show("This document is not a valid A4 or Postcard Size!\n\nWould you like to open another PDF? Clicking No will close the application.", "Incompatible " + appName + " Document", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this) == DialogResult.Yes)
+                            if (MyBox.Show("This document is not a valid A4 or Postcard Size!\n\nWould you like to open another PDF? Clicking No will close the application.", "Incompatible " + appName + " Document", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this) == DialogResult.Yes)
                                 init = 2;
                             else init = 0;
                             CleanUpTempFiles();
@@ -446,7 +446,7 @@ namespace ZalvaRo {
                             return;
                         } else if (pageCount == ERR_NOT_PORTRAIT) {
                             string appName = buildDetails.APP_NAME;
-                            if (MyBox.Show("The document is in landscape format but not a valid Postcard Size!\n\nWould you like to open another PDF? Clicking No will close the application.", "Incompatible " + appName + " Document", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this) == DialogResult.Yes)
+                            if (MyBox.Show("The document is in landscape format but not a valid Postcard Size!\n\nWould you like to open another PDF? Clicking No will close the application.", "Incompatible " + appName + " Document", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this) == DialogResult.Yes)
                                 init = 2;
                             else init = 0;
                             CleanUpTempFiles();
@@ -454,7 +454,7 @@ namespace ZalvaRo {
                             return;
                         } else if (pageCount == ERR_DIFF_SIZE_PDFS) {
                             string appName = buildDetails.APP_NAME;
-                            if (MyBox.Show("The document is has differing page sizes within it!\n\nWould you like to open another PDF? Clicking No will close the application.", "Incompatible " + appName + " Document", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this) == DialogResult.Yes)
+                            if (MyBox.Show("The document is has differing page sizes within it!\n\nWould you like to open another PDF? Clicking No will close the application.", "Incompatible " + appName + " Document", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this) == DialogResult.Yes)
                                 init = 2;
                             else init = 0;
                             CleanUpTempFiles();
@@ -462,7 +462,7 @@ namespace ZalvaRo {
                             return;
                         } else if (pageCount == ERR_PCARD_ODD_NM_PGS) {
                             string appName = buildDetails.APP_NAME;
-                            if (MyBox.Show("The submitted postcard needs to have an even amount of sides!\n\nWould you like to open another PDF? Clicking No will close the application.", "Incompatible " + appName + " Document", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this) == DialogResult.Yes)
+                            if (MyBox.Show("The submitted postcard needs to have an even amount of sides!\n\nWould you like to open another PDF? Clicking No will close the application.", "Incompatible " + appName + " Document", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this) == DialogResult.Yes)
                                 init = 2;
                             else init = 0;
                             CleanUpTempFiles();
@@ -472,7 +472,7 @@ namespace ZalvaRo {
                     } else {
                         if (pageCount == ERR_NOT_A4) {
                             string appName = buildDetails.APP_NAME;
-                            MyBox.Show("This document is not a valid A4 or Postcard Size!\n\nChange the page size and try again.", "Incompatible " + appName + " Document", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                            MyBox.Show("This document is not a valid A4 or Postcard Size!\n\nChange the page size and try again.", "Incompatible " + appName + " Document", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                             SetConstantStatusBarMessage("The Document sumbitted is not a valid A4 or Postcard Size");
                             // The rejected page is still shown so the user can see why it failed.
                             // The previous image is disposed before it is replaced so its file
@@ -487,7 +487,7 @@ namespace ZalvaRo {
                             return;
                         } else if (pageCount == ERR_NOT_PORTRAIT) {
                             string appName = buildDetails.APP_NAME;
-                            MyBox.Show("The document is in landscape format but not a valid Postcard Size!\n\nChange the document to A4 portrait or a valid Postcard Size and try again.", "Incompatible " + appName + " Document", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                            MyBox.Show("The document is in landscape format but not a valid Postcard Size!\n\nChange the document to A4 portrait or a valid Postcard Size and try again.", "Incompatible " + appName + " Document", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                             SetConstantStatusBarMessage("The document is in landscape format but not a valid Postcard Size");
                             Image im = Image.FromFile(newAddr.FullName);
                             if (pctPreview.Image != null) pctPreview.Image.Dispose();
@@ -499,7 +499,7 @@ namespace ZalvaRo {
                             return;
                         } else if (pageCount == ERR_DIFF_SIZE_PDFS) {
                             string appName = buildDetails.APP_NAME;
-                            MyBox.Show("The document is has differing page sizes within it!\n\nCorrect the page sizes and try again.", "Incompatible " + appName + " Document", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                            MyBox.Show("The document is has differing page sizes within it!\n\nCorrect the page sizes and try again.", "Incompatible " + appName + " Document", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                             SetConstantStatusBarMessage("The Document has differing page sizes within it");
                             Image im = Image.FromFile(newAddr.FullName);
                             if (pctPreview.Image != null) pctPreview.Image.Dispose();
@@ -511,7 +511,7 @@ namespace ZalvaRo {
                             return;
                         } else if (pageCount == ERR_PCARD_ODD_NM_PGS) {
                             string appName = buildDetails.APP_NAME;
-                            MyBox.Show("The submitted postcard needs to have an even amount of sides!!\n\nCorrect and try again.", "Incompatible " + appName + " Document", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                            MyBox.Show("The submitted postcard needs to have an even amount of sides!!\n\nCorrect and try again.", "Incompatible " + appName + " Document", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                             SetConstantStatusBarMessage("The submitted postcard needs to have an even amount of sides");
                             Image im = Image.FromFile(newAddr.FullName);
                             if (pctPreview.Image != null) pctPreview.Image.Dispose();
@@ -641,7 +641,7 @@ namespace ZalvaRo {
                             // Auto-split is only attempted for online use with more than one page.
                             // A failure is reported but does not stop the preview.
                             if (!checkForAutoSplit()) {
-                                MyBox.Show("There was an error in attempting to automatically split this document.\n\nIf this document originally came from a PDF, try opening it in the " + buildDetails.APP_NAME + " Print Client, instead of printing to the " + buildDetails.APP_NAME + " printer.", "Error in Auto Split", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                                MyBox.Show("There was an error in attempting to automatically split this document.\n\nIf this document originally came from a PDF, try opening it in the " + buildDetails.APP_NAME + " Print Client, instead of printing to the " + buildDetails.APP_NAME + " printer.", "Error in Auto Split", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                             }
                         }
                     }
@@ -698,7 +698,7 @@ namespace ZalvaRo {
                             fifo.Delete();
                         } catch {
                             MyBox.Show("There was a problem preparing files for install. Please make sure you are installing the rennovio Print Client installer as an Administrator." +
-                                "\nYou may need to uninstall this application before retrying an install.", "Installation Error", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                                "\nYou may need to uninstall this application before retrying an install.", "Installation Error", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                             this.Close();
                             return;
                         }
@@ -747,7 +747,7 @@ namespace ZalvaRo {
                     // Only a message is shown, and init is set to 0.
                     string appName = buildDetails.APP_NAME;
                     string txt = "You cannnot run the " + appName + " Print Driver this way, please Print a document via the " + appName + " Printer";
-                    MyBox.Show(txt, "Wrong Way", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, (MessageBoxOptions)4096, this);
+                    MyBox.Show(txt, "Wrong Way", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                     init = 0;
                 }
             }
