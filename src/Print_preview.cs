@@ -114,8 +114,7 @@ namespace ZalvaRo {
             // The switches "/u", "/i" and "/a" are not file names, so they are not recorded as the
             // original document name.
             if (args.Length > 0 && args[0] != "/u" && args[0] != "/i" && args[0] != "/a") {
-                string originalFileName = args[0];
-                strOriginalFileName = System.IO.Path.GetFileName(originalFileName);
+                strOriginalFileName = System.IO.Path.GetFileName(args[0]);
             }
 
             //store positions for showing/hiding buttons
@@ -290,7 +289,7 @@ namespace ZalvaRo {
                 zoomToolTip = new ToolTip();
                 zoomToolTip.AutoPopDelay = 2000;
                 //check for directories
-                string sPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData).ToString();
+                string sPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                 sPath += "\\" + buildDetails.APP_NAME + "\\";
                 DirectoryInfo di = new DirectoryInfo(sPath);
                 if (!di.Exists) {
@@ -300,23 +299,20 @@ namespace ZalvaRo {
                 if (!di.Exists) {
                     di.Create();
                 }
-                DirectoryInfo dit = new DirectoryInfo(sPath);
-                dit = new DirectoryInfo(sPath + "\\records\\");
-                if (!dit.Exists) {
-                    dit.Create();
+                DirectoryInfo direcords = new DirectoryInfo(sPath + "\\records\\");
+                if (!direcords.Exists) {
+                    direcords.Create();
                 }
-                DirectoryInfo dilogs = new DirectoryInfo(sPath);
-                dilogs = new DirectoryInfo(sPath + "\\records\\logs\\");
+                DirectoryInfo dilogs = new DirectoryInfo(sPath + "\\records\\logs\\");
                 if (!dilogs.Exists) {
                     dilogs.Create();
                 }
-                DirectoryInfo difails = new DirectoryInfo(sPath);
-                difails = new DirectoryInfo(sPath + "\\records\\logs\\failures");
+                DirectoryInfo difails = new DirectoryInfo(sPath + "\\records\\logs\\failures");
                 if (!difails.Exists) {
                     difails.Create();
                 }
 
-                splitter = new PDFSplitter(di.FullName.ToString());
+                splitter = new PDFSplitter(di.FullName);
                 DateTime dtm = System.DateTime.Now;
                 // Each date part is zero-padded to two digits, and the milliseconds to three, so the
                 // timestamped names sort in time order.
@@ -333,7 +329,6 @@ namespace ZalvaRo {
                 string dtmMil = dtm.Millisecond < 10 ? "00" : dtm.Millisecond < 100 ? "0" : "";
                 dtmMil += dtm.Millisecond.ToString();
                 string sDate = dtm.Year.ToString() + dtmMonth + dtmDay + "_" + dtmHour + dtmMin + dtmSec + dtmMil + ".pdf";
-                string sImgDate = dtm.Year.ToString() + dtmMonth + dtmDay + "_" + dtmHour + dtmMin + dtmSec + dtmMil + "_preview";
 
 
                 FileInfo fil = pdfName == "" ? null : new FileInfo(pdfName);
@@ -343,7 +338,7 @@ namespace ZalvaRo {
                     init = 0;
                 } else {
                     bPDFPrint = bPDFPrinted;
-                    string newPath = di.FullName.ToString() + sDate;
+                    string newPath = di.FullName + sDate;
                     // Only a PDF outside the tmp folder is copied in. A file already there is used
                     // in place, which keeps the previews and cleanup in one folder.
                     if (fil.DirectoryName + Path.DirectorySeparatorChar != di.FullName) {
@@ -363,15 +358,15 @@ namespace ZalvaRo {
                     }
 
 
-                    string stupidName = fil.Name;
-                    string stupidPath = fil.DirectoryName;
+                    string workName = fil.Name;
+                    string workPath = fil.DirectoryName;
                     usedPDFName = pdfName = fil.FullName;
                     // The working PDF is registered for removal by CleanUpTempFiles on every exit
                     // path.
                     AddToCleanUpList(pdfName);
 
                     //process the PDF
-                    pageCount = CreateImageBatch(pdfName, stupidPath, stupidName + "_preview", 1, true);
+                    pageCount = CreateImageBatch(pdfName, workPath, workName + "_preview", 1, true);
 
                     // Only zero is handled here. The negative error codes still fall through to
                     // the address box step so that an image exists to show with the error.
@@ -409,18 +404,18 @@ namespace ZalvaRo {
                         System.Threading.Thread.Sleep(50);
                     }
 
-                    string doc_suffix1 = "";
-                    string doc_suffix2 = "";
+                    string addrSuffix = "";
+                    string imageSuffix = "";
                     if (bIsPostcard) {
-                        doc_suffix1 = "00002.jpgaddr";
-                        doc_suffix2 = "00002.jpg";
+                        addrSuffix = "00002.jpgaddr";
+                        imageSuffix = "00002.jpg";
                     } else {
-                        doc_suffix1 = "00001.jpgaddr";
-                        doc_suffix2 = "00001.jpg";
+                        addrSuffix = "00001.jpgaddr";
+                        imageSuffix = "00001.jpg";
                     }
                     //check for old addrs, overwrite if they exist and resave new ones
-                    FileInfo newAddr = new FileInfo(fil.FullName + "_preview" + doc_suffix1);
-                    string oldAddrName = fil.FullName + "_preview" + doc_suffix2;
+                    FileInfo newAddr = new FileInfo(fil.FullName + "_preview" + addrSuffix);
+                    string oldAddrName = fil.FullName + "_preview" + imageSuffix;
                     FileInfo oldAddr = new FileInfo(oldAddrName);
                     if (oldAddr.Exists) {
                         oldAddr.Delete();
@@ -437,32 +432,28 @@ namespace ZalvaRo {
                         return;
                     } else if (!bPDFPrinted) {
                         if (pageCount == ERR_NOT_A4) {
-                            string appName = buildDetails.APP_NAME;
-                            if (MyBox.Show("This document is not a valid A4 or Postcard Size!\n\nWould you like to open another PDF? Clicking No will close the application.", "Incompatible " + appName + " Document", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this) == DialogResult.Yes)
+                            if (MyBox.Show("This document is not a valid A4 or Postcard Size!\n\nWould you like to open another PDF? Clicking No will close the application.", "Incompatible " + buildDetails.APP_NAME + " Document", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this) == DialogResult.Yes)
                                 init = 2;
                             else init = 0;
                             CleanUpTempFiles();
                             closing = true;
                             return;
                         } else if (pageCount == ERR_NOT_PORTRAIT) {
-                            string appName = buildDetails.APP_NAME;
-                            if (MyBox.Show("The document is in landscape format but not a valid Postcard Size!\n\nWould you like to open another PDF? Clicking No will close the application.", "Incompatible " + appName + " Document", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this) == DialogResult.Yes)
+                            if (MyBox.Show("The document is in landscape format but not a valid Postcard Size!\n\nWould you like to open another PDF? Clicking No will close the application.", "Incompatible " + buildDetails.APP_NAME + " Document", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this) == DialogResult.Yes)
                                 init = 2;
                             else init = 0;
                             CleanUpTempFiles();
                             closing = true;
                             return;
                         } else if (pageCount == ERR_DIFF_SIZE_PDFS) {
-                            string appName = buildDetails.APP_NAME;
-                            if (MyBox.Show("The document is has differing page sizes within it!\n\nWould you like to open another PDF? Clicking No will close the application.", "Incompatible " + appName + " Document", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this) == DialogResult.Yes)
+                            if (MyBox.Show("The document is has differing page sizes within it!\n\nWould you like to open another PDF? Clicking No will close the application.", "Incompatible " + buildDetails.APP_NAME + " Document", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this) == DialogResult.Yes)
                                 init = 2;
                             else init = 0;
                             CleanUpTempFiles();
                             closing = true;
                             return;
                         } else if (pageCount == ERR_PCARD_ODD_NM_PGS) {
-                            string appName = buildDetails.APP_NAME;
-                            if (MyBox.Show("The submitted postcard needs to have an even amount of sides!\n\nWould you like to open another PDF? Clicking No will close the application.", "Incompatible " + appName + " Document", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this) == DialogResult.Yes)
+                            if (MyBox.Show("The submitted postcard needs to have an even amount of sides!\n\nWould you like to open another PDF? Clicking No will close the application.", "Incompatible " + buildDetails.APP_NAME + " Document", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this) == DialogResult.Yes)
                                 init = 2;
                             else init = 0;
                             CleanUpTempFiles();
@@ -471,8 +462,7 @@ namespace ZalvaRo {
                         }
                     } else {
                         if (pageCount == ERR_NOT_A4) {
-                            string appName = buildDetails.APP_NAME;
-                            MyBox.Show("This document is not a valid A4 or Postcard Size!\n\nChange the page size and try again.", "Incompatible " + appName + " Document", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
+                            MyBox.Show("This document is not a valid A4 or Postcard Size!\n\nChange the page size and try again.", "Incompatible " + buildDetails.APP_NAME + " Document", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                             SetConstantStatusBarMessage("The Document sumbitted is not a valid A4 or Postcard Size");
                             // The rejected page is still shown so the user can see why it failed.
                             // The previous image is disposed before it is replaced so its file
@@ -486,8 +476,7 @@ namespace ZalvaRo {
                             init = 0;
                             return;
                         } else if (pageCount == ERR_NOT_PORTRAIT) {
-                            string appName = buildDetails.APP_NAME;
-                            MyBox.Show("The document is in landscape format but not a valid Postcard Size!\n\nChange the document to A4 portrait or a valid Postcard Size and try again.", "Incompatible " + appName + " Document", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
+                            MyBox.Show("The document is in landscape format but not a valid Postcard Size!\n\nChange the document to A4 portrait or a valid Postcard Size and try again.", "Incompatible " + buildDetails.APP_NAME + " Document", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                             SetConstantStatusBarMessage("The document is in landscape format but not a valid Postcard Size");
                             Image im = Image.FromFile(newAddr.FullName);
                             if (pctPreview.Image != null) pctPreview.Image.Dispose();
@@ -498,8 +487,7 @@ namespace ZalvaRo {
                             init = 0;
                             return;
                         } else if (pageCount == ERR_DIFF_SIZE_PDFS) {
-                            string appName = buildDetails.APP_NAME;
-                            MyBox.Show("The document is has differing page sizes within it!\n\nCorrect the page sizes and try again.", "Incompatible " + appName + " Document", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
+                            MyBox.Show("The document is has differing page sizes within it!\n\nCorrect the page sizes and try again.", "Incompatible " + buildDetails.APP_NAME + " Document", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                             SetConstantStatusBarMessage("The Document has differing page sizes within it");
                             Image im = Image.FromFile(newAddr.FullName);
                             if (pctPreview.Image != null) pctPreview.Image.Dispose();
@@ -510,8 +498,7 @@ namespace ZalvaRo {
                             init = 0;
                             return;
                         } else if (pageCount == ERR_PCARD_ODD_NM_PGS) {
-                            string appName = buildDetails.APP_NAME;
-                            MyBox.Show("The submitted postcard needs to have an even amount of sides!!\n\nCorrect and try again.", "Incompatible " + appName + " Document", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
+                            MyBox.Show("The submitted postcard needs to have an even amount of sides!!\n\nCorrect and try again.", "Incompatible " + buildDetails.APP_NAME + " Document", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                             SetConstantStatusBarMessage("The submitted postcard needs to have an even amount of sides");
                             Image im = Image.FromFile(newAddr.FullName);
                             if (pctPreview.Image != null) pctPreview.Image.Dispose();
@@ -527,7 +514,7 @@ namespace ZalvaRo {
                     // This mask is the address image path without its side number and ".jpg"
                     // ("00002.jpg" for a postcard). Each side is found by appending its
                     // zero-padded number, as the preview file names are.
-                    globalPreviewMask = newAddr.FullName.Replace(doc_suffix2, "");
+                    globalPreviewMask = newAddr.FullName.Replace(imageSuffix, "");
 
                     docNamePrev = fil.FullName + "_preview00001.jpg";
 
@@ -664,9 +651,9 @@ namespace ZalvaRo {
                     // CodeBase is a file URI, so its local path is taken before GetDirectoryName.
                     path = path.Replace("file:\\", "");
                     string params1 = " /VERYSILENT /SUPPRESSMSGBOXES /NORESTART";
-                    FileInfo nvb = new FileInfo(path + "\\Recommended.nve");
-                    if (nvb.Exists) {
-                        nvb.Delete();
+                    FileInfo nveProfile = new FileInfo(path + "\\Recommended.nve");
+                    if (nveProfile.Exists) {
+                        nveProfile.Delete();
                     }
                     FileInfo fi = new FileInfo(path + "unins001.exe");
                     if (!fi.Exists) fi = new FileInfo(path + "unins000.exe");
@@ -681,9 +668,9 @@ namespace ZalvaRo {
                         proc.WaitForExit();
                     }
 
-                    FileInfo fitk = new FileInfo(path + buildDetails.APP_NAME + "Client.exe.config");
-                    if (fitk.Exists) {
-                        fitk.Delete();
+                    FileInfo configFile = new FileInfo(path + buildDetails.APP_NAME + "Client.exe.config");
+                    if (configFile.Exists) {
+                        configFile.Delete();
                     }
                     cleanUpLeftOverFiles();
 
