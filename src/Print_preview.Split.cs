@@ -56,7 +56,7 @@ namespace ZalvaRo
                 // at their defaults.
                 if (cmbKeywordCoords.SelectedIndex == 0)
                 {
-                    if (txtSplitKeyword.Text.ToString().Trim() == "")
+                    if (txtSplitKeyword.Text.Trim() == "")
                     {
                         MyBox.Show("You must enter a Keyword that appears at the head of each letter.",
                             "Missing Keyword", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
@@ -65,7 +65,7 @@ namespace ZalvaRo
                         return;
                     }
 
-                    if (txtSpliCoords.Text.ToString().Trim() == "")
+                    if (txtSpliCoords.Text.Trim() == "")
                     {
                         MyBox.Show("You must enter a valid set of coordinates where the keyword appears on the first page of a letter.\n\n- Click the 'Draw Area' button to draw around the keyword on the preview or,\n- Enter the coordinates manually in the correct format (Left,Top,Width,Height).",
                             "Missing/Incorrect Keyword Coordinates", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
@@ -74,16 +74,15 @@ namespace ZalvaRo
                         return;
                     }
 
-                    char[] delimiter = { ',' };
-                    string[] sCoords = txtSpliCoords.Text.ToString().Split(delimiter);
+                    string[] sCoords = txtSpliCoords.Text.Split(',');
 
                     // Fewer than four parts, or a part with anything but digits, is rejected.
                     // Extra parts after the fourth are ignored.
                     if (sCoords.Length < 4 ||
-                        !(IsNumber(sCoords[0].ToString().Trim()) &&
-                        IsNumber(sCoords[1].ToString().Trim()) &&
-                        IsNumber(sCoords[2].ToString().Trim()) &&
-                        IsNumber(sCoords[3].ToString().Trim())))
+                        !(IsNumber(sCoords[0].Trim()) &&
+                        IsNumber(sCoords[1].Trim()) &&
+                        IsNumber(sCoords[2].Trim()) &&
+                        IsNumber(sCoords[3].Trim())))
                     {
                         MyBox.Show("Valid Keyword Coordinates must be entered. Make sure only Numbers and Commas are within the Coordinate text box.",
                             "Missing/Incorrect Keyword Coordinates", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
@@ -91,27 +90,27 @@ namespace ZalvaRo
                         bLoading = false;
                         return;
                     }
-                    iLeft = Convert.ToInt32(sCoords[0].ToString().Trim());
+                    iLeft = Convert.ToInt32(sCoords[0].Trim());
                     // Pixel coordinates from the preview image are converted to points (72 per
                     // inch) using the preview DPI, e.g. 300 px at an imDPI of 150 becomes 144
                     // points. The double assignment keeps the division from truncating before the
                     // multiply.
                     iLeft = (iLeft / imDPI) * 72;
-                    iTop = Convert.ToInt32(sCoords[1].ToString().Trim());
+                    iTop = Convert.ToInt32(sCoords[1].Trim());
                     iTop = (iTop / imDPI) * 72;
-                    iWidth = Convert.ToInt32(sCoords[2].ToString().Trim());
+                    iWidth = Convert.ToInt32(sCoords[2].Trim());
                     iWidth = (iWidth / imDPI) * 72;
-                    iHeight = Convert.ToInt32(sCoords[3].ToString().Trim());
+                    iHeight = Convert.ToInt32(sCoords[3].Trim());
                     iHeight = (iHeight / imDPI) * 72;
 
-                    splitKeyword = txtSplitKeyword.Text.ToString().Trim();
+                    splitKeyword = txtSplitKeyword.Text.Trim();
                 }
                 else
                 {
                     // A non-numeric or empty entry becomes -1 so the single check below reports
                     // it.
-                    if (txtSideCount.Text.ToString().Trim() != "" && IsNumber(txtSideCount.Text.ToString().Trim()))
-                        sideCount = Convert.ToInt32(txtSideCount.Text.ToString().Trim());
+                    if (txtSideCount.Text.Trim() != "" && IsNumber(txtSideCount.Text.Trim()))
+                        sideCount = Convert.ToInt32(txtSideCount.Text.Trim());
                     else sideCount = -1;
 
                     if (!(sideCount > 0))
@@ -141,7 +140,7 @@ namespace ZalvaRo
 
                 try
                 {
-                    mergeCount = splitter.SplitPDF(usedPDFName, sideCount, splitKeyword, (int)iLeft, (int)iTop, (int)iWidth, (int)iHeight);
+                    splitCount = splitter.SplitPDF(usedPDFName, sideCount, splitKeyword, (int)iLeft, (int)iTop, (int)iWidth, (int)iHeight);
                     bUnsplit = false;
                 }
                 catch (BadPDFException)
@@ -156,8 +155,8 @@ namespace ZalvaRo
                 catch (Exception e1)
                 {
                     // -1 marks a failed split so the check below restores the controls and returns
-                    // without populating the split list. mergeCount is then reset to 0.
-                    mergeCount = -1; // so we don't trigger 0 splits condition
+                    // without populating the split list. splitCount is then reset to 0.
+                    splitCount = -1; // so we don't trigger 0 splits condition
 
                     if (e1.Message.Contains("Object reference not set"))
                     {
@@ -174,15 +173,15 @@ namespace ZalvaRo
                             MessageBoxSystemModal, this);
                 }
 
-                if (mergeCount == -1)
+                if (splitCount == -1)
                 {
                     EnableAllControls();
-                    mergeCount = 0;
+                    splitCount = 0;
                     bLoading = false;
                     return;
                 }
 
-                PopulateSplitDocuments(mergeCount);
+                PopulateSplitDocuments(splitCount);
                 EnableAllControls();
                 btnSplitReset.Text = "Reset";
                 rdoSingle.Enabled = false;
@@ -211,7 +210,7 @@ namespace ZalvaRo
 
         private void ViewSplit(int index){
             pctPreview.Visible = false;
-            string appdatapath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData).ToString();
+            string appdatapath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             appdatapath += "\\rennovio\\";
 
             // Up to three attempts, three seconds apart. Setting tries to 0 on success ends the
@@ -231,7 +230,7 @@ namespace ZalvaRo
                 }
             }
 
-            string pdfName, fullFileName;
+            string fileName, fullFileName;
             FileInfo fi;
             // get the 1st page of the first split, and display it
             if (index < 0)
@@ -243,7 +242,7 @@ namespace ZalvaRo
                 fi = new FileInfo(GetSplitFile(index));
             }
 
-            pdfName = fi.Name;
+            fileName = fi.Name;
             fullFileName = fi.FullName;
 
             // When a letterhead is selected, the preview is rendered from the copy with the
@@ -251,7 +250,7 @@ namespace ZalvaRo
             pageCount = CreateImageBatch(
                 !bLetterheadSelected ? fullFileName : fullFileName + ".withBG.pdf",
                 appdatapath + "tmp",
-                pdfName + "_preview",
+                fileName + "_preview",
                 1,
                 false);
             DeleteTempOverlayFiles();
@@ -271,17 +270,17 @@ namespace ZalvaRo
                 }
 
                 File.Delete(!bIsPostcard ? DicImageList[1] : DicImageList[2]);
-                FileInfo fi1 = new FileInfo(!bIsPostcard ? DicImageList[1] + "addr" : DicImageList[2] + "addr");
-                FileInfo fi2 = new FileInfo(!bIsPostcard ? DicImageList[1] : DicImageList[2]);
+                FileInfo addrImage = new FileInfo(!bIsPostcard ? DicImageList[1] + "addr" : DicImageList[2] + "addr");
+                FileInfo plainImage = new FileInfo(!bIsPostcard ? DicImageList[1] : DicImageList[2]);
                 // FileInfo.MoveTo fails if the target exists, so any file still at the target name
                 // is deleted first.
-                if (fi2.Exists)
+                if (plainImage.Exists)
                 {
-                    fi2.Delete();
-                    fi1.MoveTo(!bIsPostcard ? DicImageList[1] : DicImageList[2]);
+                    plainImage.Delete();
+                    addrImage.MoveTo(!bIsPostcard ? DicImageList[1] : DicImageList[2]);
                 }
                 else
-                    fi1.MoveTo(!bIsPostcard ? DicImageList[1] : DicImageList[2]);
+                    addrImage.MoveTo(!bIsPostcard ? DicImageList[1] : DicImageList[2]);
 
                 // The path prefix without the page number and extension is kept, so other page
                 // images can be found by appending their number.

@@ -58,7 +58,7 @@ namespace ZalvaRo {
         private bool bLoading = false;
         public bool closing = false;
         private int currentPage = 1;
-        public int mergeCount = 0;
+        public int splitCount = 0;
         public int ERR_GREATER_THAN_MAX_PAGES = -1;
         public int ERR_NOT_A4 = -2;
         public int ERR_NOT_PORTRAIT = -3;
