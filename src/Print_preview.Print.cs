@@ -95,7 +95,7 @@ namespace ZalvaRo
             bUploadError = false;
             bAttachError = false;
             bPostCodeError = false;
-            bSelfSendUpload = false;
+            bSelfSendAttempted = false;
             bSelfSendError = false;
             bTimedUploadProcessing = false;
             iTimedUploadIterator = 0;

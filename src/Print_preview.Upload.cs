@@ -60,12 +60,12 @@ namespace ZalvaRo
                             // apart.
                             if (!pdfSplit.bInvalidPDF)
                             {
-                                ListViewItem a = (ListViewItem)lstAttach.Items[i];
+                                ListViewItem a = lstAttach.Items[i];
                                 a.SubItems[0].Text = fileNameToDisplay + " - Not A4 size";
                             }
                             else
                             {
-                                ListViewItem a = (ListViewItem)lstAttach.Items[i];
+                                ListViewItem a = lstAttach.Items[i];
                                 a.SubItems[0].Text = fileNameToDisplay + " - Unable to access";
                                 // The flag stays set on the splitter, so it is reset here.
                                 // Otherwise a later attachment that is merely the wrong size would
@@ -293,8 +293,8 @@ namespace ZalvaRo
 
                 else
                 {
-                    bool bit_UploadSuccess;
-                    bit_UploadSuccess = false;
+                    bool bUploadSuccess;
+                    bUploadSuccess = false;
                         String pPDF;
                         // On a re-print, the letter comes from the queue of failed indices, and the
                         // iterator moves to it so that its own row is marked. Dequeue removes the
@@ -496,7 +496,7 @@ namespace ZalvaRo
                                         // If the self-send never went out before a length failure
                                         // stopped the run, this is cleared so the next run tries
                                         // the self-send again.
-                                        bSelfSendUpload = false;
+                                        bSelfSendAttempted = false;
                                     }
                                 }
 
@@ -518,27 +518,27 @@ namespace ZalvaRo
                             {
 
                                 #region SendToSelf
-                                // The self-send is tried at most once per run. bSelfSendUpload is
+                                // The self-send is tried at most once per run. bSelfSendAttempted is
                                 // set after the first attempt whether it worked or not, and later
                                 // items skip this block.
-                                if (bRequestedSendSelf && !bSelfSendUpload)
+                                if (bRequestedSendSelf && !bSelfSendAttempted)
                                 {
-                                    bool bSelfInjectOK = sendToSelf(txtUser.Text, txtPass.Text, mergedFileName, "pdmono=" + (rdoMonochrome.Checked ? "1" : "0") + (lHeadSelected ? lheadname : ""), (this.bIsPostcard || rdoSecond.Checked), (!this.bIsPostcard && rdoMonochrome.Checked),this.bIsPostcard);
-                                    if (bSelfInjectOK)
+                                    bool bSelfSendOK = sendToSelf(txtUser.Text, txtPass.Text, mergedFileName, "pdmono=" + (rdoMonochrome.Checked ? "1" : "0") + (lHeadSelected ? lheadname : ""), (this.bIsPostcard || rdoSecond.Checked), (!this.bIsPostcard && rdoMonochrome.Checked),this.bIsPostcard);
+                                    if (bSelfSendOK)
                                     {
                                         bSelfSendUploaded = true;
-                                        bSelfSendUpload = true;
+                                        bSelfSendAttempted = true;
 
                                     }
                                     else
                                     {
                                         bSelfSendError = true;
-                                        bSelfSendUpload = true;
+                                        bSelfSendAttempted = true;
                                     }
                                 }
                                 else
                                 {
-                                    bSelfSendUpload = true;
+                                    bSelfSendAttempted = true;
                                 }
                                 #endregion
 
@@ -549,15 +549,15 @@ namespace ZalvaRo
                                 // The counter starts at 0 and the test is "< 1", so the loop body
                                 // runs one time per item. The re-login branch below needs the
                                 // counter to be above 1.
-                                while (!bit_UploadSuccess && iLoginLoop++ < 1)
+                                while (!bUploadSuccess && iLoginLoop++ < 1)
                                 {
                                     try
                                     {
 
                                 
-                                        if (!bit_UploadSuccess && iLoginLoop > 1)
+                                        if (!bUploadSuccess && iLoginLoop > 1)
                                         {
-                                            this.rennovio.Login(txtUser.Text.ToString(), txtPass.Text.ToString());
+                                            this.rennovio.Login(txtUser.Text, txtPass.Text);
                                             Thread.Sleep(100);
                                         }
 
@@ -566,18 +566,18 @@ namespace ZalvaRo
                                         // printed document for a single upload and the split
                                         // letter for a mail merge. During a re-print it is read
                                         // from the file actually being uploaded.
-                                        b_postcode = validatePostcode(bSingleUpload ? usedPDFName : bUploadBadFiles  ? mergedFileName : splitup[iTimedUploadIterator].ToString());
+                                        b_postcode = validatePostcode(bSingleUpload ? usedPDFName : bUploadBadFiles  ? mergedFileName : splitup[iTimedUploadIterator]);
 
                                         if (b_postcode)
                                         {
                                              bPostCodeError = false;
                                             if (lHeadSelected == true && lheadname != "")
                                             {
-                                               bit_UploadSuccess = this.rennovio.ProcessPrintReadyPDF(mergedFileName, "pdmono=" + (rdoMonochrome.Checked ? "1" : "0") + cmbstored_backgrounds.SelectedItem.ToString(), rdoSecond.Checked);
+                                               bUploadSuccess = this.rennovio.ProcessPrintReadyPDF(mergedFileName, "pdmono=" + (rdoMonochrome.Checked ? "1" : "0") + cmbstored_backgrounds.SelectedItem.ToString(), rdoSecond.Checked);
                                             }
                                             else
                                             {
-                                                 bit_UploadSuccess = this.rennovio.ProcessPrintReadyPDF(mergedFileName, "pdmono=" + (rdoMonochrome.Checked ? "1" : "0"), rdoSecond.Checked);
+                                                 bUploadSuccess = this.rennovio.ProcessPrintReadyPDF(mergedFileName, "pdmono=" + (rdoMonochrome.Checked ? "1" : "0"), rdoSecond.Checked);
                                             }
 
                                         }
@@ -595,7 +595,7 @@ namespace ZalvaRo
                                             }
 
                                         }
-                                        if (bit_UploadSuccess)
+                                        if (bUploadSuccess)
                                         {
                                             break;
                                         }
@@ -605,7 +605,7 @@ namespace ZalvaRo
 
                                 #endregion
                                 #region Fail_upload
-                                if (!bit_UploadSuccess)
+                                if (!bUploadSuccess)
                                 {
                                     
                                     String errString;
@@ -654,7 +654,7 @@ namespace ZalvaRo
                                         // value.
                                         for (i = 0; i < splitup.Length; i++)
                                         {
-                                            if (mergedFileName == splitup[i].ToString())
+                                            if (mergedFileName == splitup[i])
                                             {
                                                 iTimedUploadIterator = i;
                                             }
@@ -761,7 +761,7 @@ namespace ZalvaRo
         #region list_Updatefunction
         private void UpdateSplitListStatus(int index, String status)
         {
-            ListViewItem a = (ListViewItem)lstSplit.Items[index];
+            ListViewItem a = lstSplit.Items[index];
             a.SubItems[1].Text = status;
 
             Label LabelToSeeSize = new Label();
@@ -783,9 +783,7 @@ namespace ZalvaRo
             // never get one.
             if (status == "Printed" && this.submitToAltatec == true)
             {
-                String pPDF = splitup[index].ToString();
-                bool altatec_stored = altatecStorePatientIDSingle(pPDF);
-                if (altatec_stored)
+                if (altatecStorePatientIDSingle(splitup[index]))
                 {
                     addNoteToAltatec(altatec_patientID_list[0]);
                 }
@@ -816,8 +814,9 @@ namespace ZalvaRo
                 fMaxHScale = fMaxHScale > 0 ? fMaxHScale : 0.1;
 
 
-                // Half the blank width is subtracted because the image is centred. Continuing the
-                // example, a click at x = 300 maps to (300 − 17) / 566 × 1240 ≈ 620 image pixels.
+                // Half the blank width is subtracted because the image is centred. For example, in
+                // a box 600 pixels wide showing a 1240-pixel-wide page 566 pixels wide (34 blank),
+                // a click at x = 300 maps to (300 − 17) / 566 × 1240 ≈ 620 image pixels.
                 int pos_x = (int)((e.Location.X - fMaxHScale / 2) / (pctPreview.Width - fMaxHScale) * pctPreview.Image.Width);
                 // The vertical scale needs no offset, because the image fills the full height of
                 // the box.
@@ -874,8 +873,7 @@ namespace ZalvaRo
             {
                 foreach (string file in dialog.FileNames)
                 {
-                    string path = file;
-                    FileInfo info = new FileInfo(path);
+                    FileInfo info = new FileInfo(file);
                     // Both ".pdf" and "pdf" are accepted, compared in lower case. The first file
                     // that is not a PDF stops the loop, and any files accepted before it stay in
                     // the list.

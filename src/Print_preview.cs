@@ -75,7 +75,7 @@ namespace ZalvaRo {
         bool lHeadSelected = false;
         string lheadname = "";
         private bool bRequestedSendSelf = false;
-        private bool bSelfSendUpload = false;
+        private bool bSelfSendAttempted = false;
         private bool bSelfSendError = false;
         private bool bSelfSendUploaded = false;
         bool bNotifiedSelfSendSuccess = false;
