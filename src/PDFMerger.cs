@@ -264,7 +264,7 @@ namespace ZalvaRo
             try
             {
                 FileInfo FileInfoPDFOverlayPDF = new FileInfo(strOverlayPDF);
-                string strFileOverlay = FileInfoPDFOverlayPDF.Name.ToString();
+                string strFileOverlay = FileInfoPDFOverlayPDF.Name;
 
                 PDFBackgroundReader = new PdfReader(strBackgroundPDF);
                 Rectangle bgRec = PDFBackgroundReader.GetPageSizeWithRotation(1);

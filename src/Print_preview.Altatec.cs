@@ -131,7 +131,7 @@ namespace ZalvaRo
                         switch (xr.NodeType)
                         {
                             case XmlNodeType.Element:
-                                currentdesc = xr.Name.ToString();
+                                currentdesc = xr.Name;
                                 break;
                             case XmlNodeType.Text:
                                 switch (currentdesc)
@@ -337,7 +337,7 @@ namespace ZalvaRo
                 string xmlFileToBeLinked = doc.InnerXml;
 
                 //***************************SAVE To Directory*****************************
-                string saveLocation = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData).ToString();
+                string saveLocation = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                 saveLocation = saveLocation + @"\" + buildDetails.APP_NAME + @"\records\";
 
                 //Write xml file                    
@@ -804,7 +804,7 @@ namespace ZalvaRo
         /// </summary>
         public bool fileXmlToAltatec(FileInfo record)
         {
-            string saveLocation = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData).ToString();
+            string saveLocation = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             saveLocation = saveLocation + @"\" + buildDetails.APP_NAME + @"\records\";
 
             try
@@ -817,7 +817,7 @@ namespace ZalvaRo
                     doc.Load(saveLocation + @"\" + record.Name);
                     XmlNode findPaitientID = doc.SelectSingleNode("//@PatientID");
                     string patientID = findPaitientID.Value.ToString();
-                    string xmlFileRecord = doc.InnerXml.ToString();
+                    string xmlFileRecord = doc.InnerXml;
 
                     object outs, outr;
                     altatec.FileRecord(altatec_sess_id.ToString(), "PASS", patientID, xmlFileRecord, "", out outs, out outr);
@@ -843,8 +843,8 @@ namespace ZalvaRo
                         catch (Exception ex)
                         {
                             timerFileXml.Enabled = false;
-                            writeToFailLog(saveLocation, "", DateTime.Now.ToString() + " - Error occurred when attempting to delete the following file: " + record.Name.ToString() + " - " + ex.ToString());
-                            MyBox.Show("An error has occurred when filing the following file to Altatec: " + record.Name.ToString() + "\n\nPlease contact your I.T. department to delete this file. The file can be accessed at the following location:\n\n" + saveLocation + "\n\n Any further posting of notes to the Altatec system have been halted.", "File Deletion Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
+                            writeToFailLog(saveLocation, "", DateTime.Now.ToString() + " - Error occurred when attempting to delete the following file: " + record.Name + " - " + ex.ToString());
+                            MyBox.Show("An error has occurred when filing the following file to Altatec: " + record.Name + "\n\nPlease contact your I.T. department to delete this file. The file can be accessed at the following location:\n\n" + saveLocation + "\n\n Any further posting of notes to the Altatec system have been halted.", "File Deletion Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                             return false;
                         }
 
@@ -868,8 +868,8 @@ namespace ZalvaRo
                             catch (Exception ex)
                             {
                                 timerFileXml.Enabled = false;
-                                writeToFailLog(saveLocation, "", DateTime.Now.ToString() + " - Error occurred when attempting to delete the following file: " + record.Name.ToString() + " - " + ex.ToString());
-                                MyBox.Show("An error has occurred when filing the following file to Altatec: " + record.Name.ToString() + "\n\nPlease contact your I.T. department to delete this file. The file can be accessed at the following location:\n\n" + saveLocation + "\n\n Any further posting of notes to the Altatec system have been halted.", "File Deletion Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
+                                writeToFailLog(saveLocation, "", DateTime.Now.ToString() + " - Error occurred when attempting to delete the following file: " + record.Name + " - " + ex.ToString());
+                                MyBox.Show("An error has occurred when filing the following file to Altatec: " + record.Name + "\n\nPlease contact your I.T. department to delete this file. The file can be accessed at the following location:\n\n" + saveLocation + "\n\n Any further posting of notes to the Altatec system have been halted.", "File Deletion Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                                 return false;
                             }
                         }
@@ -893,8 +893,8 @@ namespace ZalvaRo
                         catch (Exception ex)
                         {
                             timerFileXml.Enabled = false;
-                            writeToFailLog(saveLocation, "", DateTime.Now.ToString() + " - Error occurred when attempting to delete the following file: " + record.Name.ToString() + " - " + ex.ToString());
-                            MyBox.Show("An error has occurred when filing the following file to Altatec: " + record.Name.ToString() + "\n\nPlease contact your I.T. department to delete this file. The file can be accessed at the following location:\n\n" + saveLocation + "\n\n Any further posting of notes to the Altatec system have been halted.", "File Deletion Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
+                            writeToFailLog(saveLocation, "", DateTime.Now.ToString() + " - Error occurred when attempting to delete the following file: " + record.Name + " - " + ex.ToString());
+                            MyBox.Show("An error has occurred when filing the following file to Altatec: " + record.Name + "\n\nPlease contact your I.T. department to delete this file. The file can be accessed at the following location:\n\n" + saveLocation + "\n\n Any further posting of notes to the Altatec system have been halted.", "File Deletion Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                             return false;
                         }
                     }
@@ -919,8 +919,8 @@ namespace ZalvaRo
                 // Access errors stop the timer so that no further notes are sent until the rights
                 // are fixed. Printing can still go on.
                 timerFileXml.Enabled = false;
-                writeToFailLog(saveLocation, "", DateTime.Now.ToString() + " - Error occurred when acessing the following file: " + record.Name.ToString() + " - " + e);
-                MyBox.Show("An access denied error has occurred when filing the following file to Altatec: " + record.Name.ToString() + "\n\nPlease contact your I.T. department to resolve the access rights. The file can be accessed at the following location:\n\n" + saveLocation + "\n\nAny further posting of notes to the Altatec system have been halted but you are still able to proceed with printing these documents.", "Access Denied Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
+                writeToFailLog(saveLocation, "", DateTime.Now.ToString() + " - Error occurred when acessing the following file: " + record.Name + " - " + e);
+                MyBox.Show("An access denied error has occurred when filing the following file to Altatec: " + record.Name + "\n\nPlease contact your I.T. department to resolve the access rights. The file can be accessed at the following location:\n\n" + saveLocation + "\n\nAny further posting of notes to the Altatec system have been halted but you are still able to proceed with printing these documents.", "Access Denied Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                 return false;
             }
             catch (Exception e)
@@ -933,26 +933,26 @@ namespace ZalvaRo
                 if (failfile.Exists && !failfile_logs.Exists)
                 {
                     timerFileXml.Enabled = false;
-                    writeToFailLog(saveLocation, "", DateTime.Now.ToString() + " - Error occurred when attempting to submit the following file to Altatec: " + record.Name.ToString() + " - " + e);
-                    MyBox.Show("An error has occurred when filing the following file to Altatec: " + record.Name.ToString() + "\n\nPlease contact your I.T. department to move this file from \n\n" + saveLocation + "\n\nto\n\n" + saveLocation + "logs\\failures\n\nAny further posting of notes to the Altatec system have been halted but you are still able to proceed with printing these documents.", "File Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
+                    writeToFailLog(saveLocation, "", DateTime.Now.ToString() + " - Error occurred when attempting to submit the following file to Altatec: " + record.Name + " - " + e);
+                    MyBox.Show("An error has occurred when filing the following file to Altatec: " + record.Name + "\n\nPlease contact your I.T. department to move this file from \n\n" + saveLocation + "\n\nto\n\n" + saveLocation + "logs\\failures\n\nAny further posting of notes to the Altatec system have been halted but you are still able to proceed with printing these documents.", "File Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                     return false;
                 }
                 else if (failfile.Exists && failfile_logs.Exists)
                 {
                     //Yes seen before so don't worry about it
                     timerFileXml.Enabled = false;
-                    writeToFailLog(saveLocation, "", DateTime.Now.ToString() + " - Error occurred when attempting to submit the following file to Altatec: " + record.Name.ToString() + " - " + e.ToString());
-                    MyBox.Show("An error has occurred when filing the following file to Altatec: " + record.Name.ToString() + "\n\nPlease contact your I.T. department to delete this file. The file can be accessed at the following location:\n\n" + saveLocation + "\n\nAny further posting of notes to the Altatec system have been halted but you are still able to proceed with printing these documents.", "File Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
+                    writeToFailLog(saveLocation, "", DateTime.Now.ToString() + " - Error occurred when attempting to submit the following file to Altatec: " + record.Name + " - " + e.ToString());
+                    MyBox.Show("An error has occurred when filing the following file to Altatec: " + record.Name + "\n\nPlease contact your I.T. department to delete this file. The file can be accessed at the following location:\n\n" + saveLocation + "\n\nAny further posting of notes to the Altatec system have been halted but you are still able to proceed with printing these documents.", "File Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                     return false;
                 }
                 else if (!failfile.Exists && !failfile_logs.Exists)
                 {
-                    writeToFailLog(saveLocation, "", DateTime.Now.ToString() + " - Error occurred when attempting to submit the following file to Altatec: " + record.Name.ToString() + " - File could not be found - " + e.ToString());
+                    writeToFailLog(saveLocation, "", DateTime.Now.ToString() + " - Error occurred when attempting to submit the following file to Altatec: " + record.Name + " - File could not be found - " + e.ToString());
                     return false;
                 }
                 else if (!failfile.Exists && failfile_logs.Exists)
                 {
-                    writeToFailLog(saveLocation, "", DateTime.Now.ToString() + " - Error occurred when attempting to submit the following file to Altatec: " + record.Name.ToString() + " - " + e.ToString());
+                    writeToFailLog(saveLocation, "", DateTime.Now.ToString() + " - Error occurred when attempting to submit the following file to Altatec: " + record.Name + " - " + e.ToString());
                     return false;
                 }
                 return false;

@@ -318,7 +318,7 @@ namespace ZalvaRo
                             // did not grow. That happens on int overflow, and also when an
                             // attachment reports zero pages.
                             attCount = totalNumPages;
-                            totalNumPages += getPDFPageCount(attachItem.Name.ToString());
+                            totalNumPages += getPDFPageCount(attachItem.Name);
 
                             //If overflow occured
                             if (attCount >= totalNumPages)
@@ -383,7 +383,7 @@ namespace ZalvaRo
                         foreach (ListViewItem attachItem in lstAttach.Items)
                         {
                             attCount = attachDocsTotal;
-                            attachDocsTotal += getPDFPageCount(attachItem.Name.ToString());
+                            attachDocsTotal += getPDFPageCount(attachItem.Name);
 
                             //If overflow occured
                             if (attCount >= attachDocsTotal)
@@ -440,7 +440,7 @@ namespace ZalvaRo
                             foreach (ListViewItem attachItem in lstAttach.Items)
                             {
                                 attCount = attachDocsTotal;
-                                attachDocsTotal += getPDFPageCount(attachItem.Name.ToString());
+                                attachDocsTotal += getPDFPageCount(attachItem.Name);
 
                                 //If overflow occured
                                 if (attCount >= attachDocsTotal)
@@ -518,9 +518,9 @@ namespace ZalvaRo
         {
             // All three folders (records, logs and logs\failures) must exist before anything is
             // filed. If any is missing, the tick does nothing.
-            DirectoryInfo xmlDirInfo = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData).ToString() + "\\" + buildDetails.APP_NAME + "\\records\\");
-            DirectoryInfo faillogDirInfo_1 = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData).ToString() + "\\" + buildDetails.APP_NAME + "\\records\\logs");
-            DirectoryInfo faillogDirInfo_2 = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData).ToString() + "\\" + buildDetails.APP_NAME + "\\records\\logs\\failures");
+            DirectoryInfo xmlDirInfo = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + buildDetails.APP_NAME + "\\records\\");
+            DirectoryInfo faillogDirInfo_1 = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + buildDetails.APP_NAME + "\\records\\logs");
+            DirectoryInfo faillogDirInfo_2 = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + buildDetails.APP_NAME + "\\records\\logs\\failures");
             if (!xmlDirInfo.Exists || !faillogDirInfo_1.Exists || !faillogDirInfo_2.Exists)
             {
                 return;
@@ -584,7 +584,7 @@ namespace ZalvaRo
 
                     if (closingAltatecTest)
                     {
-                        DirectoryInfo directoryInfo = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData).ToString() + "\\" + buildDetails.APP_NAME + "\\records\\");
+                        DirectoryInfo directoryInfo = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + buildDetails.APP_NAME + "\\records\\");
                         int remainingRecords = xmlDirInfo.GetFiles().Length;
                         if (remainingRecords < 1)
                         {
@@ -617,7 +617,7 @@ namespace ZalvaRo
                 DialogResult dr5 = MyBox.Show("Errors have occurred whilst submitting files to the Altatec System. Would you like to view the error log file?", "File Submission Error", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                 if (dr5 == DialogResult.Yes)
                 {
-                    string failureFilePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData).ToString() + "\\" + buildDetails.APP_NAME + "\\records\\logs\\faillog.txt";
+                    string failureFilePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + buildDetails.APP_NAME + "\\records\\logs\\faillog.txt";
                     // The log opens through the shell with whatever program is associated with
                     // .txt files.
                     System.Diagnostics.Process.Start(failureFilePath);
@@ -717,7 +717,7 @@ namespace ZalvaRo
         {
             try
             {
-                string sendToPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData).ToString();
+                string sendToPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                 sendToPath += "\\Microsoft\\Windows\\SendTo\\Rennovio Print Client.lnk";
                 FileInfo sendToFileInfo = new FileInfo(sendToPath);
 
@@ -878,7 +878,7 @@ namespace ZalvaRo
                             // Split files are named from the main PDF. For example, the first
                             // split of "letter.pdf" is "lettersplit__0001.pdf". If several items
                             // are selected, the last selected one is used.
-                            pdfNameTemp = pdfName.Replace(".pdf", "").ToString() + "split__" + (i + 1).ToString("D4") + ".pdf";
+                            pdfNameTemp = pdfName.Replace(".pdf", "") + "split__" + (i + 1).ToString("D4") + ".pdf";
                         }
                     }
 
@@ -886,7 +886,7 @@ namespace ZalvaRo
 
                 FileInfo pdfFiTemp = new FileInfo(pdfNameTemp);
 
-                int m_pageCount = CreateImageBatch(!bLetterheadSelected ? pdfNameTemp : pdfNameTemp + ".withBG.pdf", pdfFiTemp.Directory.ToString(), pdfFiTemp.Name.ToString() + "_preview", 1, true);
+                int m_pageCount = CreateImageBatch(!bLetterheadSelected ? pdfNameTemp : pdfNameTemp + ".withBG.pdf", pdfFiTemp.Directory.ToString(), pdfFiTemp.Name + "_preview", 1, true);
                 DeleteTempOverlayFiles();
                 string imgFilePath = "";
                 // CreateImageBatch names pages with a five-digit suffix, so "_preview00001.jpg" is
@@ -1029,7 +1029,7 @@ namespace ZalvaRo
 
                 // pageCount is replaced by the number of images this batch produced, which drives
                 // the page navigation buttons.
-                pageCount = CreateImageBatch(!bLetterheadSelected ? pdfNameTemp : pdfNameTemp + ".withBG.pdf", pdfPathTemp, pdfFiTemp.Name.ToString() + "_preview", 1, true);
+                pageCount = CreateImageBatch(!bLetterheadSelected ? pdfNameTemp : pdfNameTemp + ".withBG.pdf", pdfPathTemp, pdfFiTemp.Name + "_preview", 1, true);
                 DeleteTempOverlayFiles();
                 //Generate preview image
                 string imgFilePath = "";

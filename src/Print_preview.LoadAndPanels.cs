@@ -478,7 +478,7 @@ namespace ZalvaRo
                 if (timerFileXml.Enabled) // check if any items haven't already been sent
                 {
 
-                    DirectoryInfo di = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData).ToString() + "\\" + buildDetails.APP_NAME + "\\records\\");
+                    DirectoryInfo di = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + buildDetails.APP_NAME + "\\records\\");
                     int numFiles = di.GetFiles().Length;
                     // The estimate is one timer interval, in whole seconds, per file in the
                     // records folder. Five files and a 3000 ms interval give 15 seconds, and any

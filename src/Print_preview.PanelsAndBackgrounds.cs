@@ -745,7 +745,7 @@ namespace ZalvaRo
                                 }
                                 else
                                 {
-                                    MyBox.Show("Error: " + fiMyTest.Name.ToString() + " cannot be found.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
+                                    MyBox.Show("Error: " + fiMyTest.Name + " cannot be found.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                                 }
                             }
                             else
@@ -807,7 +807,7 @@ namespace ZalvaRo
                                // present. The selection is matched by file name, which assumes the
                                // server lists the background under the same name.
                                btnload_backgrounds_Click(btnload_backgrounds, e);
-                               cmbstored_backgrounds.Text = fiMyTest.Name.ToString();
+                               cmbstored_backgrounds.Text = fiMyTest.Name;
                            }
                         }
                         else
@@ -825,7 +825,7 @@ namespace ZalvaRo
                 {
                     txtupload_new_background.Text = "";
                     btnbrowse_new_background.Text = "Browse";
-                    MyBox.Show("Error: " + fiMyTest.Name.ToString() + " cannot be found.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
+                    MyBox.Show("Error: " + fiMyTest.Name + " cannot be found.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                 }
             }
         }

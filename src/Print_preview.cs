@@ -694,7 +694,7 @@ namespace ZalvaRo {
                     string path = System.IO.Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
                     if (!path.EndsWith("\\")) path += "\\";
                     path = path.Replace("file:\\", "");
-                    string sPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData).ToString() + "\\rennovio\\";
+                    string sPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\rennovio\\";
                     string po = path + "printer.exe";
 
                     string name = buildDetails.NOVA_LIC_NAME;
