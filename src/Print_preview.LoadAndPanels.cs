@@ -266,43 +266,43 @@ namespace ZalvaRo
                 string y = "";
                 string h = "";
                 string w = "";
-                string k = "";
+                string keyword = "";
 
                 FileStream fs = file.OpenRead();
                 StreamReader sr = new StreamReader(fs);
 
                 while (!sr.EndOfStream)
                 {
-                    string s = sr.ReadLine();
+                    string line = sr.ReadLine();
 
-                    if (s.Contains("="))
+                    if (line.Contains("="))
                     {
                         // A line counts only if splitting on '=' gives exactly two parts, so
                         // "k=a=b" is ignored. Keys are trimmed and lower-cased, blank keys or
                         // values are skipped, and a later line with the same key replaces an
                         // earlier one.
-                        string[] s2 = s.Split("=".ToCharArray());
+                        string[] parts = line.Split("=".ToCharArray());
 
-                        if (s2.Length == 2)
+                        if (parts.Length == 2)
                         {
-                            if (s2[0].Trim().Length > 0 && s2[1].Trim().Length > 0)
+                            if (parts[0].Trim().Length > 0 && parts[1].Trim().Length > 0)
                             {
-                                switch (s2[0].Trim().ToLower())
+                                switch (parts[0].Trim().ToLower())
                                 {
                                     case ("w"):
-                                        w = s2[1].Trim();
+                                        w = parts[1].Trim();
                                         break;
                                     case ("h"):
-                                        h = s2[1].Trim();
+                                        h = parts[1].Trim();
                                         break;
                                     case ("x"):
-                                        x = s2[1].Trim();
+                                        x = parts[1].Trim();
                                         break;
                                     case ("y"):
-                                        y = s2[1].Trim();
+                                        y = parts[1].Trim();
                                         break;
                                     case ("keyword"):
-                                        k = s2[1].Trim();
+                                        keyword = parts[1].Trim();
                                         break;
                                 }
                             }
@@ -315,13 +315,13 @@ namespace ZalvaRo
 
                 // All five values are needed; if any one is missing, no split settings are changed
                 // and the method returns true.
-                if (x.Length > 0 && y.Length > 0 && w.Length > 0 && h.Length > 0 && k.Length > 0)
+                if (x.Length > 0 && y.Length > 0 && w.Length > 0 && h.Length > 0 && keyword.Length > 0)
                 {
                     rdoMulti.Checked = true;
                     // The area is passed on as one comma-separated string in x, y, w, h order, so
                     // x=10, y=20, w=300, h=40 gives "10, 20, 300, 40".
                     txtSpliCoords.Text = x + ", " + y + ", " + w + ", " + h;
-                    txtSplitKeyword.Text = k;
+                    txtSplitKeyword.Text = keyword;
 
                     try
                     {

@@ -726,26 +726,26 @@ namespace ZalvaRo
                             {
                                 //If confirmed, the select full filepath will added to the TextBox.
                                 string sFullPath = dialogFiles.FileName;
-                                FileInfo fiMyTest = new FileInfo(sFullPath);
-                                if (fiMyTest.Exists)
+                                FileInfo fiBackground = new FileInfo(sFullPath);
+                                if (fiBackground.Exists)
                                 {
                                     // Extension includes the leading dot, so ".pdf" is the value
                                     // that matches. Comparing in lower case accepts ".PDF" too.
-                                    if (fiMyTest.Extension.ToLower() != "pdf" && fiMyTest.Extension.ToLower() != ".pdf")
+                                    if (fiBackground.Extension.ToLower() != "pdf" && fiBackground.Extension.ToLower() != ".pdf")
                                     {
                                         MyBox.Show("You may only upload backgrounds in pdf format.", "Non-PDF Attachment", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                                     }
                                     else
                                     {
                                         txtupload_new_background.Enabled = true;
-                                        txtupload_new_background.Text = fiMyTest.ToString();
+                                        txtupload_new_background.Text = fiBackground.ToString();
                                         btnbrowse_new_background.Text = "Upload";
                                         btnCancelUploadLH.Visible = true;
                                     }
                                 }
                                 else
                                 {
-                                    MyBox.Show("Error: " + fiMyTest.Name + " cannot be found.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
+                                    MyBox.Show("Error: " + fiBackground.Name + " cannot be found.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                                 }
                             }
                             else
@@ -771,22 +771,22 @@ namespace ZalvaRo
                 // upload the file
                 string sFileToUpload = txtupload_new_background.Text;
                 string sFileExtension = System.IO.Path.GetExtension(sFileToUpload);
-                FileInfo fiMyTest = new FileInfo(sFileToUpload);
+                FileInfo fiBackground = new FileInfo(sFileToUpload);
                 // The file is checked again because it may have been moved or deleted since it was
                 // chosen.
-                if (fiMyTest.Exists)
+                if (fiBackground.Exists)
                 {
                     string sPdfPath = txtupload_new_background.Text;
                     PDFSplitter pdfChecker = new PDFSplitter(sPdfPath);
                     // checkPDFSize gates the upload. The failure message states that backgrounds
                     // must be A4 portrait.
-                    bool psvvalid = pdfChecker.checkPDFSize(sPdfPath);
+                    bool bSizeValid = pdfChecker.checkPDFSize(sPdfPath);
 
-                    if (psvvalid)
+                    if (bSizeValid)
                     {
-                        bool blresult = rennovio.UpdateBackground(sFileToUpload);
+                        bool bUploaded = rennovio.UpdateBackground(sFileToUpload);
 
-                        if (blresult)
+                        if (bUploaded)
                         {
                             txtupload_new_background.Text = "";
                             btnbrowse_new_background.Text = "Browse";
@@ -807,7 +807,7 @@ namespace ZalvaRo
                                // present. The selection is matched by file name, which assumes the
                                // server lists the background under the same name.
                                btnload_backgrounds_Click(btnload_backgrounds, e);
-                               cmbstored_backgrounds.Text = fiMyTest.Name;
+                               cmbstored_backgrounds.Text = fiBackground.Name;
                            }
                         }
                         else
@@ -825,7 +825,7 @@ namespace ZalvaRo
                 {
                     txtupload_new_background.Text = "";
                     btnbrowse_new_background.Text = "Browse";
-                    MyBox.Show("Error: " + fiMyTest.Name + " cannot be found.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
+                    MyBox.Show("Error: " + fiBackground.Name + " cannot be found.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                 }
             }
         }
@@ -971,12 +971,10 @@ namespace ZalvaRo
             using (Graphics g = pnl_holding.CreateGraphics())
             {
                 Pen p = new Pen(Color.Silver, 2);
-                Brush b = new SolidBrush(Color.Silver);
                 // The width is fixed at 770 rather than taken from the panel, so the border does
                 // not follow a resized panel.
                 g.DrawRectangle(p, 0, 0, 770, pnl_holding.Height);
                 p.Dispose();
-                b.Dispose();
 
                 pctPreview_Border();
             }
@@ -987,10 +985,8 @@ namespace ZalvaRo
             using (Graphics g = pctPreview.CreateGraphics())
             {
                 Pen p = new Pen(Color.Silver, 2);
-                Brush b = new SolidBrush(Color.Silver);
                 g.DrawRectangle(p, 0, 0, pctPreview.Width, pctPreview.Height);
                 p.Dispose();
-                b.Dispose();
             }
         }
 
