@@ -29,11 +29,11 @@ namespace ZalvaRo
         /// </summary>
         private void addErrorToAltatecWithID(string patientID, string errorMessage)
         {
-            int currentArray = altatec_failed_patientID.Length;
+            int failedCount = altatec_failed_patientID.Length;
             if (altatec_failed_patientID[0] != null)
             {
-                Array.Resize(ref altatec_failed_patientID, currentArray + 1);
-                altatec_failed_patientID[currentArray] = "Patient ID:" + patientID + errorMessage;
+                Array.Resize(ref altatec_failed_patientID, failedCount + 1);
+                altatec_failed_patientID[failedCount] = "Patient ID:" + patientID + errorMessage;
             }
             else
             {
@@ -43,8 +43,7 @@ namespace ZalvaRo
 
         private Guid createGUID()
         {
-            Guid newID = System.Guid.NewGuid();
-            return newID;
+            return System.Guid.NewGuid();
         }
 
         /// <summary>
@@ -101,7 +100,7 @@ namespace ZalvaRo
     }
 
         /// <summary>
-        /// Builds one consultation note from the altatec_comment.xml template in the startup folder
+        /// Builds one consultation note from the emis_comment.xml template in the startup folder
         /// and writes it to the records folder for fileXmlToAltatec to send. It needs xmlString
         /// from altatecGetCurrentUser. Any exception returns false with the exception text in
         /// altatec_error.
@@ -334,7 +333,6 @@ namespace ZalvaRo
                 }
 
 
-                string xmlFileToBeLinked = doc.InnerXml;
 
                 //***************************SAVE To Directory*****************************
                 string saveLocation = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
@@ -456,47 +454,47 @@ namespace ZalvaRo
                     }
                 }
 
-                object output1, output4, output3, output2;
-                object br, cr, no;
-                altatec.InitializeWithID(2, altatecHost, "", "", altatecPort, altatecSupplierId, out output1, out output3, out output2, out no, out br, out cr, out output4);
-                writetolog("The outcome of the initialize was: " + cr.ToString());
+                object output1, sessionID, output3, output2;
+                object errorText, resultCode, loginID;
+                altatec.InitializeWithID(2, altatecHost, "", "", altatecPort, altatecSupplierId, out output1, out output3, out output2, out loginID, out errorText, out resultCode, out sessionID);
+                writetolog("The outcome of the initialize was: " + resultCode.ToString());
                 // The out values arrive as objects, so each code is compared both as an int and as
                 // a string. Initialization counts as successful on 1 or 4.
-                if (cr.Equals(1) || cr.Equals("1") || cr.Equals(4) || cr.Equals("4"))
+                if (resultCode.Equals(1) || resultCode.Equals("1") || resultCode.Equals(4) || resultCode.Equals("4"))
                 {
                     writetolog("Successful initialise");
-                    altatec.Logon(no.ToString(), altatecUser, altatecPass, out output4, out br, out cr);
-                    writetolog("The outcome of the logon was: " + cr.ToString());
+                    altatec.Logon(loginID.ToString(), altatecUser, altatecPass, out sessionID, out errorText, out resultCode);
+                    writetolog("The outcome of the logon was: " + resultCode.ToString());
                     // Logon succeeds only on code 1. Codes 2, 3 and 4 are turned into readable
                     // messages, and any other code keeps whatever text the call returned.
-                    if (cr.Equals(1) || cr.Equals("1"))
+                    if (resultCode.Equals(1) || resultCode.Equals("1"))
                     {
                         writetolog("Successful logon");
-                        this.altatec_sess_id = output4;
+                        this.altatec_sess_id = sessionID;
                         bloggedInAltatec = true;
                         return true;
                     }
                     else
                     {
-                        switch (cr.ToString())
+                        switch (resultCode.ToString())
                         {
                             case "2":
-                                br = "Login expired";
+                                errorText = "Login expired";
                                 break;
                             case "3":
-                                br = "Unsuccessful login";
+                                errorText = "Unsuccessful login";
                                 break;
                             case "4":
-                                br = "Invalid log in ID";
+                                errorText = "Invalid log in ID";
                                 break;
                         }
                         // A null message becomes empty so that ToString cannot throw while the
                         // error is built.
-                        if (br == null)
+                        if (errorText == null)
                         {
-                            br = "";
+                            errorText = "";
                         }
-                        altatec_error = "Error connecting to the ALTATEC System: " + br.ToString();
+                        altatec_error = "Error connecting to the ALTATEC System: " + errorText.ToString();
                         writetolog("Error message held is: " + altatec_error);
                         return false;
                     }
@@ -505,15 +503,15 @@ namespace ZalvaRo
                 {
                     // Code 3 from initialization means the supplier ID did not match. Other codes
                     // keep whatever text the call returned.
-                    if (cr.Equals(3) || cr.Equals("3"))
+                    if (resultCode.Equals(3) || resultCode.Equals("3"))
                     {
-                        br = "Unmatched SupplierID";
+                        errorText = "Unmatched SupplierID";
                     }
-                    if (br == null)
+                    if (errorText == null)
                     {
-                        br = "";
+                        errorText = "";
                     }
-                    altatec_error = "Error connecting to the ALTATEC System: " + br.ToString();
+                    altatec_error = "Error connecting to the ALTATEC System: " + errorText.ToString();
                     writetolog("Error message held is: " + altatec_error);
                     return false;
                 }
@@ -530,11 +528,11 @@ namespace ZalvaRo
         /// </summary>
         private void addErrorToAltatecNoID(string strError)
         {
-            int currentArray = altatec_failed_patientID.Length;
+            int failedCount = altatec_failed_patientID.Length;
             if (altatec_failed_patientID[0] != null)
             {
-                Array.Resize(ref altatec_failed_patientID, currentArray + 1);
-                altatec_failed_patientID[currentArray] = strError;
+                Array.Resize(ref altatec_failed_patientID, failedCount + 1);
+                altatec_failed_patientID[failedCount] = strError;
             }
             else
             {
@@ -552,31 +550,31 @@ namespace ZalvaRo
             // Slot 0 is cleared first so that a failed read never leaves the previous letter's
             // patient number in place.
             altatec_patientID_list[0] = null;
-            PDFSplitter Pp = new PDFSplitter(pdfName);
+            PDFSplitter pdfSplitter = new PDFSplitter(pdfName);
 
-            int currentArray = altatec_failed_patientID.Length;
+            int failedCount = altatec_failed_patientID.Length;
 
             bool outcome = false;
 
             // The four numbers define the area where the patient number is searched for.
-            outcome = Pp.findPatientID(file, 437.4, 135, 101.4, 21);  //GP
+            outcome = pdfSplitter.findPatientID(file, 437.4, 135, 101.4, 21);  //GP
 
             if (outcome == true)
             {
-                altatec_patientID_list[0] = Pp.altatec_customer_number;
+                altatec_patientID_list[0] = pdfSplitter.altatec_customer_number;
                 return true;
             }
             else
             {
                 if (altatec_failed_patientID[0] != null)
                 {
-                    Array.Resize(ref altatec_failed_patientID, currentArray + 1);
-                    altatec_failed_patientID[currentArray] = Pp.altatec_error_message;
+                    Array.Resize(ref altatec_failed_patientID, failedCount + 1);
+                    altatec_failed_patientID[failedCount] = pdfSplitter.altatec_error_message;
                     return false;
                 }
                 else
                 {
-                    altatec_failed_patientID[0] = Pp.altatec_error_message;
+                    altatec_failed_patientID[0] = pdfSplitter.altatec_error_message;
                     return false;
                 }
             }
@@ -674,7 +672,6 @@ namespace ZalvaRo
                 int result = 0;
                 if (lstSplit.Items.Count > 0)
                 {
-                    string comp = usedPDFName;
                     // The preview uses the split file whose name equals usedPDFName. If none
                     // matches, the first split file is used.
                     for (int a = 0; a < splitup.Length; a++)
@@ -690,7 +687,7 @@ namespace ZalvaRo
                 FileInfo file = new FileInfo(selected);
                 string name = file.Name;
                 string dir_path = file.DirectoryName;
-                int page_count = CreateImageBatch(selected, dir_path, name + "_preview", 1, false);
+                CreateImageBatch(selected, dir_path, name + "_preview", 1, false);
 
                 // AddAddressBox writes to the image path plus "addr". That file then replaces the
                 // original page image, so the preview keeps its usual name.
@@ -772,17 +769,17 @@ namespace ZalvaRo
         /// </summary>
         private bool validatePostcode(string pdfFile)
         {
-            PDFSplitter Pp = new PDFSplitter(pdfFile);
+            PDFSplitter pdfSplitter = new PDFSplitter(pdfFile);
 
 
                 bool outcome;
                 if (bIsPostcard)
                 {
-                    outcome = Pp.validatePostcode(pdfFile, 368, 141, 241, 227, true);
+                    outcome = pdfSplitter.validatePostcode(pdfFile, 368, 141, 241, 227, true);
                 }
                 else
                 {
-                    outcome = Pp.validatePostcode(pdfFile, 69, 144, 201, 101.4, false);
+                    outcome = pdfSplitter.validatePostcode(pdfFile, 69, 144, 201, 101.4, false);
                 }
                 if (outcome == true)
                 {
@@ -815,22 +812,22 @@ namespace ZalvaRo
                 {
                     XmlDocument doc = new XmlDocument();
                     doc.Load(saveLocation + @"\" + record.Name);
-                    XmlNode findPaitientID = doc.SelectSingleNode("//@PatientID");
-                    string patientID = findPaitientID.Value.ToString();
+                    XmlNode patientIDNode = doc.SelectSingleNode("//@PatientID");
+                    string patientID = patientIDNode.Value;
                     string xmlFileRecord = doc.InnerXml;
 
-                    object outs, outr;
-                    altatec.FileRecord(altatec_sess_id.ToString(), "PASS", patientID, xmlFileRecord, "", out outs, out outr);
+                    object fileError, fileResult;
+                    altatec.FileRecord(altatec_sess_id.ToString(), "PASS", patientID, xmlFileRecord, "", out fileError, out fileResult);
 
-                    if (outs != null && outs.ToString() != "")
+                    if (fileError != null && fileError.ToString() != "")
                     {
-                        altatec_error = outs.ToString();
+                        altatec_error = fileError.ToString();
                     }
 
-                    if (outs == null) outs = "";
+                    if (fileError == null) fileError = "";
                     // Success needs a result of 1 and an empty error text. A result of 1 that
                     // comes with a message is handled as a failure.
-                    if (outr != null && Convert.ToInt32(outr) == 1 && outs.Equals(""))
+                    if (fileResult != null && Convert.ToInt32(fileResult) == 1 && fileError.Equals(""))
                     {
                         //REMOVES THE FILE
                         try
@@ -902,8 +899,7 @@ namespace ZalvaRo
                 }
                 else
                 {
-                    bool log_on = logon_altatec();
-                    if (log_on)
+                    if (logon_altatec())
                     {
                         return true;
                     }
