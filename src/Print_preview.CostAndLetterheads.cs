@@ -44,10 +44,10 @@ namespace ZalvaRo
                 }
                 else
                 {
-                    System.Drawing.Point rennovioTimeError = lblTimeTillPost.Location;
+                    System.Drawing.Point labelLocation = lblTimeTillPost.Location;
                     // The label is moved 100 pixels left to fit the longer fixed-time caption. It
                     // moves again each time this fallback runs.
-                    lblTimeTillPost.Location = new System.Drawing.Point(rennovioTimeError.X - 100, rennovioTimeError.Y);
+                    lblTimeTillPost.Location = new System.Drawing.Point(labelLocation.X - 100, labelLocation.Y);
                     lblTimeTillPost.Text = "Latest post time (Mon-Fri) GMT:";
 
 
@@ -121,8 +121,8 @@ namespace ZalvaRo
             {
                 // Any exception while ticking falls back to the same fixed-time display as a
                 // missing server time.
-                System.Drawing.Point rennovioTimeError23 = lblTimeTillPost.Location;
-                lblTimeTillPost.Location = new System.Drawing.Point(rennovioTimeError23.X - 100, rennovioTimeError23.Y);
+                System.Drawing.Point labelLocation = lblTimeTillPost.Location;
+                lblTimeTillPost.Location = new System.Drawing.Point(labelLocation.X - 100, labelLocation.Y);
                 lblTimeTillPost.Text = "Latest post time (Mon-Fri) GMT:";
                 txtTimeTillNextDayPost.Text = "15:00";
                 txtTimeTillTwoDayPost.Text = "18:00";
@@ -210,8 +210,8 @@ namespace ZalvaRo
                         // and the method left.
                         if (nServerTimeLoop == 2)
                         {
-                            System.Drawing.Point rennovioTimeError = lblTimeTillPost.Location;
-                            lblTimeTillPost.Location = new System.Drawing.Point(rennovioTimeError.X - 100, rennovioTimeError.Y);
+                            System.Drawing.Point labelLocation = lblTimeTillPost.Location;
+                            lblTimeTillPost.Location = new System.Drawing.Point(labelLocation.X - 100, labelLocation.Y);
                             lblTimeTillPost.Text = "Latest post time (Mon-Fri) GMT:";
 
 
@@ -233,8 +233,8 @@ namespace ZalvaRo
             }
             catch
             {
-                System.Drawing.Point rennovioTimeError23 = lblTimeTillPost.Location;
-                lblTimeTillPost.Location = new System.Drawing.Point(rennovioTimeError23.X - 100, rennovioTimeError23.Y);
+                System.Drawing.Point labelLocation = lblTimeTillPost.Location;
+                lblTimeTillPost.Location = new System.Drawing.Point(labelLocation.X - 100, labelLocation.Y);
                 lblTimeTillPost.Text = "Latest post time (Mon-Fri) GMT:";
                 txtTimeTillNextDayPost.Text = "15:00";
                 txtTimeTillTwoDayPost.Text = "18:00";
@@ -285,8 +285,7 @@ namespace ZalvaRo
                     mainDocTotal = getPDFPageCount(pdfToCount);
                     if (mainDocTotal == 0)
                     {
-                        vals = new int[2];
-                        return vals;
+                        return new int[2];
                     }
 
                     //Calculate number of pages in Self Send overall
@@ -310,21 +309,20 @@ namespace ZalvaRo
                     if (lstAttach.Items.Count > 0)
                     {
                         int lastAttachIndex = lstAttach.Items.Count - 1;
-                        int attCount = 0;
+                        int previousTotal = 0;
 
                         foreach (ListViewItem attachItem in lstAttach.Items)
                         {
                             // The previous total is kept so the check below can detect a sum that
                             // did not grow. That happens on int overflow, and also when an
                             // attachment reports zero pages.
-                            attCount = totalNumPages;
+                            previousTotal = totalNumPages;
                             totalNumPages += getPDFPageCount(attachItem.Name);
 
                             //If overflow occured
-                            if (attCount >= totalNumPages)
+                            if (previousTotal >= totalNumPages)
                             {
-                                vals = new int[2];
-                                return vals;
+                                return new int[2];
                             }
 
                             // Each attachment except the last is padded to an even count when it
@@ -357,8 +355,7 @@ namespace ZalvaRo
                     mainDocTotal = getPDFPageCount(pdfToCount);
                     if (mainDocTotal == 0)
                     {
-                        vals = new int[2];
-                        return vals;
+                        return new int[2];
                     }
 
                     //Calculate number of pages in main document
@@ -378,18 +375,17 @@ namespace ZalvaRo
                     if (lstAttach.Items.Count > 0)
                     {
                         int lastAttachIndex = lstAttach.Items.Count - 1;
-                        int attCount = 0;
+                        int previousTotal = 0;
 
                         foreach (ListViewItem attachItem in lstAttach.Items)
                         {
-                            attCount = attachDocsTotal;
+                            previousTotal = attachDocsTotal;
                             attachDocsTotal += getPDFPageCount(attachItem.Name);
 
                             //If overflow occured
-                            if (attCount >= attachDocsTotal)
+                            if (previousTotal >= attachDocsTotal)
                             {
-                                vals = new int[2];
-                                return vals;
+                                return new int[2];
                             }
 
                             if (attachDocsTotal % 2 == 1 && chkAttNewSheet.Checked && attachItem.Index != lastAttachIndex)
@@ -415,8 +411,7 @@ namespace ZalvaRo
                         mainDocTotal = getPDFPageCount(selectedItem.Name);
                         if (mainDocTotal == 0)
                         {
-                            vals = new int[2];
-                            return vals;
+                            return new int[2];
                         }
 
                         if (mainDocTotal > 2)
@@ -432,21 +427,20 @@ namespace ZalvaRo
                         if (lstAttach.Items.Count > 0)
                         {
                             int lastAttachIndex = lstAttach.Items.Count - 1;
-                            int attCount = 0;
+                            int previousTotal = 0;
                             int letterAttachStart = attachDocsTotal;
 
                             // The attachments are added once for every split document, because
                             // each split letter carries the full attachment set.
                             foreach (ListViewItem attachItem in lstAttach.Items)
                             {
-                                attCount = attachDocsTotal;
+                                previousTotal = attachDocsTotal;
                                 attachDocsTotal += getPDFPageCount(attachItem.Name);
 
                                 //If overflow occured
-                                if (attCount >= attachDocsTotal)
+                                if (previousTotal >= attachDocsTotal)
                                 {
-                                    vals = new int[2];
-                                    return vals;
+                                    return new int[2];
                                 }
 
                                 // The padding is decided by this letter's own attachment sides.
@@ -473,8 +467,7 @@ namespace ZalvaRo
             }
             catch
             {
-                vals = new int[2];
-                return vals;
+                return new int[2];
             }
         }
 
@@ -519,9 +512,9 @@ namespace ZalvaRo
             // All three folders (records, logs and logs\failures) must exist before anything is
             // filed. If any is missing, the tick does nothing.
             DirectoryInfo xmlDirInfo = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + buildDetails.APP_NAME + "\\records\\");
-            DirectoryInfo faillogDirInfo_1 = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + buildDetails.APP_NAME + "\\records\\logs");
-            DirectoryInfo faillogDirInfo_2 = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + buildDetails.APP_NAME + "\\records\\logs\\failures");
-            if (!xmlDirInfo.Exists || !faillogDirInfo_1.Exists || !faillogDirInfo_2.Exists)
+            DirectoryInfo logsDirInfo = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + buildDetails.APP_NAME + "\\records\\logs");
+            DirectoryInfo failuresDirInfo = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + buildDetails.APP_NAME + "\\records\\logs\\failures");
+            if (!xmlDirInfo.Exists || !logsDirInfo.Exists || !failuresDirInfo.Exists)
             {
                 return;
             }
@@ -759,9 +752,7 @@ namespace ZalvaRo
                 return;
             }
 
-            bool bRes = false;
-            bRes = rennovio.Login(u, p);
-            if (bRes)
+            if (rennovio.Login(u, p))
             {
                 txtUser.ReadOnly = true;
                 txtUser.BorderStyle = BorderStyle.Fixed3D;
@@ -810,18 +801,17 @@ namespace ZalvaRo
         private void cmbstored_backgrounds_SelectedIndexChanged(object sender, EventArgs e)
         {
             string strBGHeadName = cmbstored_backgrounds.Text;
-            String strOutPath = "";
-            string strLHPath;
+            string strLHName;
 
             try
             {
                 // Entry 1 of the letterhead list holds the current letterhead. If the list is
-                // empty, the lookup throws and an empty path is used.
-                strLHPath = rennovioExtra.DicLetterHeadDocsList[1].ToString();
+                // empty, the lookup throws and an empty name is used.
+                strLHName = rennovioExtra.DicLetterHeadDocsList[1].ToString();
             }
             catch
             {
-                strLHPath = "";
+                strLHName = "";
             }
 
             if (cmbstored_backgrounds.Text == "No backgrounds stored") return;
@@ -842,8 +832,7 @@ namespace ZalvaRo
 
                 foreach (KeyValuePair<int, string> currPair in DicImageList)
                 {
-                    KeyValuePair<int, string> item = currPair;
-                    FileInfo fiFilePath = new FileInfo(item.Value.ToString());
+                    FileInfo fiFilePath = new FileInfo(currPair.Value);
                     try
                     {
                         fiFilePath.Delete();
@@ -854,8 +843,7 @@ namespace ZalvaRo
                 DicImageList.Clear();
                 foreach (KeyValuePair<int, string> currPair in rennovioExtra.DicLetterHeadDocsList)
                 {
-                    KeyValuePair<int, string> item = currPair;
-                    FileInfo fiFilePath = new FileInfo(item.Value.ToString());
+                    FileInfo fiFilePath = new FileInfo(currPair.Value);
                     try
                     {
                         fiFilePath.Delete();
@@ -930,7 +918,7 @@ namespace ZalvaRo
 
             // The letterhead is downloaded only when it differs from the one already held in entry
             // 1 of the list.
-            if (strBGHeadName != "Please select" && strBGHeadName != strLHPath)
+            if (strBGHeadName != "Please select" && strBGHeadName != strLHName)
             {
                 ShowLetterheadStatus();
                 #region MyRegion
@@ -987,7 +975,7 @@ namespace ZalvaRo
         /// </summary>
         private string AddLetterheadToPreview(string strLHPath, int nCurrentPage)
         {
-            String strOutPath = "";
+            String strError = "";
 
             try
             {
@@ -997,8 +985,7 @@ namespace ZalvaRo
 
                 foreach (KeyValuePair<int, String> currPair in DicImageList)
                 {
-                    KeyValuePair<int, String> item = currPair;
-                    FileInfo fiFilePath = new FileInfo(item.Value.ToString());
+                    FileInfo fiFilePath = new FileInfo(currPair.Value);
                     try
                     {
                         fiFilePath.Delete();
@@ -1058,15 +1045,15 @@ namespace ZalvaRo
                 }
                 else
                 {
-                    strOutPath = "There was an error when adding (or removing) the letterhead to (or from) the preview:\r\n\r\nNo preview image was created.";
+                    strError = "There was an error when adding (or removing) the letterhead to (or from) the preview:\r\n\r\nNo preview image was created.";
                 }
             }
             catch (Exception ex)
             {
-                strOutPath = ex.Message;
+                strError = ex.Message;
             }
 
-            return strOutPath;
+            return strError;
         }
 
         private bool DeleteTempOverlayFiles()
@@ -1094,7 +1081,7 @@ namespace ZalvaRo
                 // 0. The whole list is then cleared and the letterhead is deselected.
                 if (rennovioExtra.DicLetterHeadDocsList[0].LastIndexOf("Error") != -1)
                 {
-                    DialogResult dr3 = MyBox.Show(rennovioExtra.DicLetterHeadDocsList[0].ToString() + "\r\n\r\nNo letterhead preview has been created.", "Letterhead Preview Failure", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
+                    DialogResult dr3 = MyBox.Show(rennovioExtra.DicLetterHeadDocsList[0] + "\r\n\r\nNo letterhead preview has been created.", "Letterhead Preview Failure", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxSystemModal, this);
                     rennovioExtra.DicLetterHeadDocsList.Clear();
                     bLetterheadSelected = false;
                     cmbstored_backgrounds.Text = "Please select";
