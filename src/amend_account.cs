@@ -128,8 +128,8 @@ namespace ZalvaRo
 		/// </summary>
 		private void amend_account_Load(object sender, System.EventArgs e)
 		{
-			string strText; string strValue;
-			int intSplitPos = 0; int intTextLength;
+			string strId; string strName;
+			int intSplitPos = 0;
 
 			//sets username textbox with username
 			txtusername.Text = struserName;
@@ -141,14 +141,13 @@ namespace ZalvaRo
 			// Get the counties and countries lists.
             foreach (string stritem in print_preview.rennovioExtra.getCountyList())
             {
-                intTextLength = stritem.Length;
                 //split the string to get name and value in seperate variables
                 intSplitPos = stritem.LastIndexOf('^');
-                strText = stritem.Substring(0, intSplitPos);
-                strValue = stritem.Substring(intSplitPos + 1);
+                strId = stritem.Substring(0, intSplitPos);
+                strName = stritem.Substring(intSplitPos + 1);
                 // The dictionary is keyed by the display name and holds the id. Two entries with
                 // the same name make Add throw ArgumentException and stop the load.
-                countiesWithValues.Add(strValue, strText);
+                countiesWithValues.Add(strName, strId);
             }
 
 
@@ -156,25 +155,22 @@ namespace ZalvaRo
             // looking the name up in this dictionary.
             foreach (KeyValuePair<string, string> countyItem in countiesWithValues)
             {
-                var item = countyItem;
-                cmbCounty.Items.Add(item.Key);
+                cmbCounty.Items.Add(countyItem.Key);
             }
 
             foreach (string stritem in print_preview.rennovioExtra.getCountryList())
             {
-                intTextLength = stritem.Length;
                 //split the string to get name and value in seperate variables
                 intSplitPos = stritem.LastIndexOf('^');
-                strText = stritem.Substring(0, intSplitPos);
-                strValue = stritem.Substring(intSplitPos + 1);
+                strId = stritem.Substring(0, intSplitPos);
+                strName = stritem.Substring(intSplitPos + 1);
                 // This uses the same "id^name" layout and duplicate-name rule as the county list.
-                countriesWithValues.Add(strValue,strText);
+                countriesWithValues.Add(strName,strId);
             }
 
             foreach (KeyValuePair<string, string> countryItem in countriesWithValues)
             {
-                var item = countryItem;
-                cmbCountry.Items.Add(item.Key);
+                cmbCountry.Items.Add(countryItem.Key);
             }
 
             //sets the values of accounts fields with values retrieved from the database
@@ -219,12 +215,11 @@ namespace ZalvaRo
 
                 foreach (KeyValuePair<string, string> countyItem in countiesWithValues)
                 {
-                    var item = countyItem;
                     // The stored numeric id is compared as text. County 12 matches only an entry
                     // whose id part is exactly "12", so a value such as "012" would not match.
-                    if (item.Value == countyID)
+                    if (countyItem.Value == countyID)
                     {
-                        cmbCounty.Text = item.Key;
+                        cmbCounty.Text = countyItem.Key;
                         break;
                     }
                 }
@@ -239,10 +234,9 @@ namespace ZalvaRo
 
                 foreach (KeyValuePair<string, string> countryItem in countriesWithValues)
                 {
-                    var item = countryItem;
-                    if (item.Value == countryID)
+                    if (countryItem.Value == countryID)
                     {
-                        cmbCountry.Text = item.Key;
+                        cmbCountry.Text = countryItem.Key;
                         break;
                     }
                 }
@@ -304,8 +298,7 @@ namespace ZalvaRo
 
                 foreach (KeyValuePair<string, string> county in address_county)
                 {
-                    var item = county;
-                    cmbCounty.Items.Add(item.Key);
+                    cmbCounty.Items.Add(county.Key);
                 }
 
                 cmbCounty.Text = strCounty;
@@ -317,8 +310,7 @@ namespace ZalvaRo
 
                 foreach (KeyValuePair<string, string> country in address_country)
                 {
-                    var item = country;
-                    cmbCountry.Items.Add(item.Key);
+                    cmbCountry.Items.Add(country.Key);
                 }
 
                 cmbCountry.Text = strCountry;
@@ -607,14 +599,14 @@ namespace ZalvaRo
 		/// </summary>
 		private void validate_postcode(object sender, System.EventArgs e)
 		{			
-			string strpostcode; string strDigitsRegex1;			
+			string strpostcode; string strPostcodeRegex;			
 			strpostcode = txtpostcode.Text;	
 			// This checks the UK postcode format, including the single special form starting
 			// "GIR". The space before the last three characters is optional, and either case is
 			// accepted, so "SW1A 1AA" and "sw1a1aa" both pass.
-			strDigitsRegex1 = "^(([gG][iI][rR] {0,}0[aA]{2})|((([a-pr-uwyzA-PR-UWYZ][a-hk-yA-HK-Y]?[0-9][0-9]?)|(([a-pr-uwyzA-PR-UWYZ][0-9][a-hjkstuwA-HJKSTUW])|([a-pr-uwyzA-PR-UWYZ][a-hk-yA-HK-Y][0-9][abehmnprv-yABEHMNPRV-Y]))) {0,}[0-9][abd-hjlnp-uw-zABD-HJLNP-UW-Z]{2}))$";
-            Regex digitsRegex1 = new Regex(strDigitsRegex1);     
-			if (digitsRegex1.IsMatch(strpostcode))
+			strPostcodeRegex = "^(([gG][iI][rR] {0,}0[aA]{2})|((([a-pr-uwyzA-PR-UWYZ][a-hk-yA-HK-Y]?[0-9][0-9]?)|(([a-pr-uwyzA-PR-UWYZ][0-9][a-hjkstuwA-HJKSTUW])|([a-pr-uwyzA-PR-UWYZ][a-hk-yA-HK-Y][0-9][abehmnprv-yABEHMNPRV-Y]))) {0,}[0-9][abd-hjlnp-uw-zABD-HJLNP-UW-Z]{2}))$";
+            Regex postcodeRegex = new Regex(strPostcodeRegex);     
+			if (postcodeRegex.IsMatch(strpostcode))
 			{
 				pctpostcode_status.Image= ZalvaRo.Properties.Resources.confirmed;
 			}
@@ -775,10 +767,9 @@ namespace ZalvaRo
                         {
                             foreach (KeyValuePair<string, string> kvp in countiesWithValues)
                             {
-                                var value = kvp;
-                                if (value.Key == cmbCounty.Text)
+                                if (kvp.Key == cmbCounty.Text)
                                 {
-                                    intCountyId = Convert.ToInt32(value.Value);
+                                    intCountyId = Convert.ToInt32(kvp.Value);
                                     break;
                                 }
                             }
@@ -797,10 +788,9 @@ namespace ZalvaRo
                             // country is sent as 0.
                             foreach (KeyValuePair<string, string> kvp in countriesWithValues)
                             {
-                                var value = kvp;
-                                if (value.Key == cmbCountry.Text)
+                                if (kvp.Key == cmbCountry.Text)
                                 {
-                                    intCountryId = Convert.ToInt32(value.Value);
+                                    intCountryId = Convert.ToInt32(kvp.Value);
                                     break;
                                 }
                             }
@@ -809,11 +799,11 @@ namespace ZalvaRo
 
 
 						//validations for postcode and the updating of the account info						
-						string strpostcode; string strDigitsRegex1;			
+						string strpostcode; string strPostcodeRegex;			
 						strpostcode = txtpostcode.Text;	
-						strDigitsRegex1 = "^(([gG][iI][rR] {0,}0[aA]{2})|((([a-pr-uwyzA-PR-UWYZ][a-hk-yA-HK-Y]?[0-9][0-9]?)|(([a-pr-uwyzA-PR-UWYZ][0-9][a-hjkstuwA-HJKSTUW])|([a-pr-uwyzA-PR-UWYZ][a-hk-yA-HK-Y][0-9][abehmnprv-yABEHMNPRV-Y]))) {0,}[0-9][abd-hjlnp-uw-zABD-HJLNP-UW-Z]{2}))$";
-                        Regex digitsRegex1 = new Regex(strDigitsRegex1);     
-				        if (digitsRegex1.IsMatch(strpostcode))
+						strPostcodeRegex = "^(([gG][iI][rR] {0,}0[aA]{2})|((([a-pr-uwyzA-PR-UWYZ][a-hk-yA-HK-Y]?[0-9][0-9]?)|(([a-pr-uwyzA-PR-UWYZ][0-9][a-hjkstuwA-HJKSTUW])|([a-pr-uwyzA-PR-UWYZ][a-hk-yA-HK-Y][0-9][abehmnprv-yABEHMNPRV-Y]))) {0,}[0-9][abd-hjlnp-uw-zABD-HJLNP-UW-Z]{2}))$";
+                        Regex postcodeRegex = new Regex(strPostcodeRegex);     
+				        if (postcodeRegex.IsMatch(strpostcode))
 						{}
 						else
 						{													
