@@ -149,13 +149,13 @@ namespace ZalvaRo
                 return;
             }
 
-            string s = "";
+            string account_type = "";
             if (cmbaccount_type.SelectedItem != null)
             {
-                s = cmbaccount_type.SelectedItem.ToString();
+                account_type = cmbaccount_type.SelectedItem.ToString();
                 // With DropDownList style only the items added in stage1_Load can be selected, but
                 // the text is still compared so that this check and validate_account_type agree.
-                if (s == "Person (single individual)" || s == "Small/medium company")
+                if (account_type == "Person (single individual)" || account_type == "Small/medium company")
                 {
                     // strAccountType is only set here and is later passed to the stage2
                     // constructor.
@@ -310,7 +310,6 @@ namespace ZalvaRo
 
         private void validate_confirm_password(object sender, EventArgs e)
         {
-            string confirm_password = txtconfirm_password.Text;
             // Compares against the current password text, so changing the password afterwards does
             // not refresh this tick until the confirm box is left again.
             if (txtpassword.Text == txtconfirm_password.Text)
