@@ -47,27 +47,22 @@ namespace ZalvaRo
 
             String[] countries = pp.rennovioExtra.getCountryList();
 
-            String country;
-            String countryValue;
+            String itemId;
+            String itemName;
             int index = 0;
-            int length;
             foreach (String c in countries)
             {
-                country = "";
-                countryValue = "";
-                index = 0;
-                length = c.Length;
                 // Each entry must contain at least one '^', otherwise LastIndexOf returns -1 and
                 // Substring(0, -1) throws. Only the last '^' splits the entry, so the text before
                 // it may itself contain '^'.
                 index = c.LastIndexOf('^');
-                country = c.Substring(0, index);
-                countryValue = c.Substring(index + 1);
+                itemId = c.Substring(0, index);
+                itemName = c.Substring(index + 1);
 
                 // The text after '^' becomes the key shown in the combo box, and the text before
                 // it is the value later passed to Convert.ToInt32. A repeated key makes Add throw
                 // and stops the load.
-                countriesWithValues.Add(countryValue, country);
+                countriesWithValues.Add(itemName, itemId);
             }
 
             // The combo box lists the keys in the order the dictionary enumerates them.
@@ -85,15 +80,11 @@ namespace ZalvaRo
 
             foreach (String c in counties)
             {
-                country = "";
-                countryValue = "";
-                index = 0;
-                length = c.Length;
                 index = c.LastIndexOf('^');
-                country = c.Substring(0, index);
-                countryValue = c.Substring(index + 1);
+                itemId = c.Substring(0, index);
+                itemName = c.Substring(index + 1);
 
-                countiesWithValues.Add(countryValue, country);
+                countiesWithValues.Add(itemName, itemId);
             }
 
             foreach (KeyValuePair<String, String> item in countiesWithValues)
@@ -187,13 +178,13 @@ namespace ZalvaRo
                 return;
             }
 
-            string s = txtpostcode.Text;
+            string postcode = txtpostcode.Text;
             // The pattern accepts UK postcodes only, in either case and with any number of spaces
             // (or none) before the last three characters. For example, "SW1A 1AA", "sw1a1aa" and
             // "GIR 0AA" all match, while an empty box or a non-UK code fails. The same pattern is
             // repeated in validate_postcode, so the two copies must be changed together.
             Regex ReValidPostCodeString = new Regex(@"^(([gG][iI][rR] {0,}0[aA]{2})|((([a-pr-uwyzA-PR-UWYZ][a-hk-yA-HK-Y]?[0-9][0-9]?)|(([a-pr-uwyzA-PR-UWYZ][0-9][a-hjkstuwA-HJKSTUW])|([a-pr-uwyzA-PR-UWYZ][a-hk-yA-HK-Y][0-9][abehmnprv-yABEHMNPRV-Y]))) {0,}[0-9][abd-hjlnp-uw-zABD-HJLNP-UW-Z]{2}))$");
-            if (ReValidPostCodeString.IsMatch(s)) { pctpostcode_status.Image = ZalvaRo.Properties.Resources.confirmed; }
+            if (ReValidPostCodeString.IsMatch(postcode)) { pctpostcode_status.Image = ZalvaRo.Properties.Resources.confirmed; }
             else
             {
                 pctpostcode_status.Image = ZalvaRo.Properties.Resources.not_confirmed;
@@ -321,9 +312,9 @@ namespace ZalvaRo
         }
         private void validate_postcode(object sender, EventArgs e)
         {
-            string s = txtpostcode.Text;
+            string postcode = txtpostcode.Text;
             Regex ReValidPostCodeString = new Regex(@"^(([gG][iI][rR] {0,}0[aA]{2})|((([a-pr-uwyzA-PR-UWYZ][a-hk-yA-HK-Y]?[0-9][0-9]?)|(([a-pr-uwyzA-PR-UWYZ][0-9][a-hjkstuwA-HJKSTUW])|([a-pr-uwyzA-PR-UWYZ][a-hk-yA-HK-Y][0-9][abehmnprv-yABEHMNPRV-Y]))) {0,}[0-9][abd-hjlnp-uw-zABD-HJLNP-UW-Z]{2}))$");
-            if (ReValidPostCodeString.IsMatch(s)) { pctpostcode_status.Image = ZalvaRo.Properties.Resources.confirmed; }
+            if (ReValidPostCodeString.IsMatch(postcode)) { pctpostcode_status.Image = ZalvaRo.Properties.Resources.confirmed; }
             else { pctpostcode_status.Image = ZalvaRo.Properties.Resources.not_confirmed; }
         }
         private void validate_payment_method(object sender, EventArgs e)
@@ -348,7 +339,7 @@ namespace ZalvaRo
 
         private void cmbCountry_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int i = cmbCountry.SelectedIndex;
+
         }
 
 
