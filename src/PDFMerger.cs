@@ -338,11 +338,10 @@ namespace ZalvaRo
                     PdfContentByte cb = stamperReturnProcess.GetOverContent(currentPdfReaderPage + 1);
                     float xOffset = 0;
                     float yOffset = 0;
-                    // These offsets centre the overlay on the background. Note that xOffset is
-                    // taken from heights and yOffset from widths, and each is passed into the
-                    // matching AddTemplate argument below.
-                    xOffset = (actualPageSize.Height - pageSize.Height)/2;
-                    yOffset = (actualPageSize.Width - pageSize.Width)/2;
+                    // These offsets centre the overlay on the background: xOffset across, from the
+                    // widths, and yOffset up, from the heights.
+                    xOffset = (actualPageSize.Width - pageSize.Width)/2;
+                    yOffset = (actualPageSize.Height - pageSize.Height)/2;
                     // This shift undoes a crop-box origin that is not at zero. The CTM change is
                     // scoped by SaveState and RestoreState, so it does not leak into later
                     // drawing.
@@ -354,10 +353,10 @@ namespace ZalvaRo
             
                     // Each branch draws the imported page with the matrix for its /Rotate value
                     // (90, 180 or 270) so that it appears upright.
-                    if (pageSize.Rotation == 90) cb.AddTemplate(page, 0, -1, 1, 0, yOffset, pageSize.Height + xOffset);
-                    else if (pageSize.Rotation == 180) cb.AddTemplate(page, -1, 0, 0, -1, pageSize.Width + yOffset, pageSize.Height + xOffset);
-                    else if (pageSize.Rotation == 270) cb.AddTemplate(page, 0, 1, -1, 0, pageSize.Width + yOffset, xOffset);
-                    else cb.AddTemplate(page, 1, 0, 0, 1, yOffset, xOffset);
+                    if (pageSize.Rotation == 90) cb.AddTemplate(page, 0, -1, 1, 0, xOffset, pageSize.Height + yOffset);
+                    else if (pageSize.Rotation == 180) cb.AddTemplate(page, -1, 0, 0, -1, pageSize.Width + xOffset, pageSize.Height + yOffset);
+                    else if (pageSize.Rotation == 270) cb.AddTemplate(page, 0, 1, -1, 0, pageSize.Width + xOffset, yOffset);
+                    else cb.AddTemplate(page, 1, 0, 0, 1, xOffset, yOffset);
                     if (cropBox.Left != 0 || cropBox.Bottom != 0) cb.RestoreState();
                     currentPdfReaderPage = currentPdfReaderPage + 1;
                 }
