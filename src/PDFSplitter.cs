@@ -74,8 +74,6 @@ namespace ZalvaRo
             PdfReader reader = new PdfReader(inPDF);
             int n = reader.NumberOfPages;
 
-            int pos = inPDF.LastIndexOf('\\');
-            string inFile = inPDF.Substring(pos + 1);
 
             int fileSeq = 0;
             string outFile;
@@ -163,11 +161,10 @@ namespace ZalvaRo
                 }
                 returnValue = fileSeq;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // A copy error is not thrown on, and -1 is returned instead of the number of
                 // files begun.
-                string z = String.Format("checkSplitFolder exception: {0}", ex.Message);
                 returnValue = -1;
             }
             finally
@@ -310,26 +307,25 @@ namespace ZalvaRo
 
                 string strText = strOrigText.Replace(Environment.NewLine, ",");
 
-                string[] words = new string[10];
-                words = strText.Split(',');
+                string[] words = strText.Split(',');
 
-                int cnlen = 0;
+                int firstWordIndex = 0;
                 //Find the first non-zero-length word
                 for (int i = 0; i < words.Length; i++)
                 {
                     string w = words[i].Trim();
                     if (w.Length > 0)
                     {
-                        cnlen = i;
+                        firstWordIndex = i;
                         break;
                     }
                 }
                 
-                // When every part is blank, cnlen remains 0, and the blank first part gives the
-                // fallback text.
-                if (words[cnlen].Trim() != "")
+                // When every part is blank, firstWordIndex remains 0, and the blank first part
+                // gives the fallback text.
+                if (words[firstWordIndex].Trim() != "")
                 {
-                    return words[cnlen].Trim();
+                    return words[firstWordIndex].Trim();
                 }
                 else
                     return "Name not found";
@@ -352,11 +348,11 @@ namespace ZalvaRo
             {
                 iTextSharp.text.pdf.PdfReader pdfReader = new iTextSharp.text.pdf.PdfReader(file);
 
-                Rectangle cropBox = pdfReader.GetPageSizeWithRotation(1);
+                Rectangle pageSize = pdfReader.GetPageSizeWithRotation(1);
                 pdfReader.Close();
 
-                float pwidth = cropBox.Width / 2.835F;
-                float pheight = cropBox.Height / 2.835F;
+                float pwidth = pageSize.Width / 2.835F;
+                float pheight = pageSize.Height / 2.835F;
 
                 if (pwidth >= 209 && pwidth <= 211 && pheight >= 296 && pheight <= 298)
                 {
@@ -440,8 +436,8 @@ namespace ZalvaRo
 
                             // The pattern has to match the whole line and accepts any number of
                             // spaces between the outward and inward codes.
-                            Regex reVALIDPOSTCODE2 = new Regex(@"^(([gG][iI][rR] {0,}0[aA]{2})|((([a-pr-uwyzA-PR-UWYZ][a-hk-yA-HK-Y]?[0-9][0-9]?)|(([a-pr-uwyzA-PR-UWYZ][0-9][a-hjkstuwA-HJKSTUW])|([a-pr-uwyzA-PR-UWYZ][a-hk-yA-HK-Y][0-9][abehmnprv-yABEHMNPRV-Y]))) {0,}[0-9][abd-hjlnp-uw-zABD-HJLNP-UW-Z]{2}))$");
-                            if (reVALIDPOSTCODE2.IsMatch(testAdd))
+                            Regex reValidPostcode = new Regex(@"^(([gG][iI][rR] {0,}0[aA]{2})|((([a-pr-uwyzA-PR-UWYZ][a-hk-yA-HK-Y]?[0-9][0-9]?)|(([a-pr-uwyzA-PR-UWYZ][0-9][a-hjkstuwA-HJKSTUW])|([a-pr-uwyzA-PR-UWYZ][a-hk-yA-HK-Y][0-9][abehmnprv-yABEHMNPRV-Y]))) {0,}[0-9][abd-hjlnp-uw-zABD-HJLNP-UW-Z]{2}))$");
+                            if (reValidPostcode.IsMatch(testAdd))
                             {
                                 pp.writetolog("Postcode found = " + testAdd + " in " + pdftoread);
                                 return true;
