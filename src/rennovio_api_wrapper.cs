@@ -439,7 +439,7 @@ namespace ZalvaRo
                         // Name lists come from the Response node's children, so an attachment or
                         // background listing stays empty when that node has none.
                         if (n.HasChildNodes)
-                            populateSortedListFromNodesList(n.ChildNodes);
+                            populateNamesListFromNodesList(n.ChildNodes);
                     }
                 }
             }
@@ -448,7 +448,7 @@ namespace ZalvaRo
             return bSuccess;
         }
 
-        private void populateSortedListFromNodesList(XmlNodeList nodeList)
+        private void populateNamesListFromNodesList(XmlNodeList nodeList)
         {
             m_namesList = "";
 

@@ -161,14 +161,14 @@ namespace ZalvaRo
             }
         }
 
-        public bool updateAccount(int CompanyID, int SserID, string Username, string NewPassword, string FirstName, string LastName, string Telephone,
+        public bool updateAccount(int CompanyID, int UserID, string Username, string NewPassword, string FirstName, string LastName, string Telephone,
                                  string EmailAddress, string CompanyName, string Address1, string Address2, string Address3, string TownCity, int County,
                                  string Postcode, int Country, int BillingMethod)
         {
             try
             {
                 // call the API method
-                bool bSuccess = parseXmlResponse(m_api_extra.UpdateAccount("YOUR-API-KEY", CompanyID, SserID, NewPassword, FirstName, LastName, Telephone,
+                bool bSuccess = parseXmlResponse(m_api_extra.UpdateAccount("YOUR-API-KEY", CompanyID, UserID, NewPassword, FirstName, LastName, Telephone,
                                  EmailAddress, CompanyName, Address1, Address2, Address3, TownCity, County, Postcode, Country, BillingMethod));
 
                 return bSuccess;
@@ -310,10 +310,10 @@ namespace ZalvaRo
                                     { country = 0; }
                                     break;
                                 case "total":
-                                        mailCost = infoAttrib.Value.ToString();
+                                        mailCost = infoAttrib.Value;
                                    break;
                                 case "letter_data":
-                                    letterheadData = infoAttrib.Value.ToString();
+                                    letterheadData = infoAttrib.Value;
                                     break;
 
                                 default:
@@ -332,20 +332,17 @@ namespace ZalvaRo
 
         public string[] getCountryList()
         {
-            string[] CountryList = m_api_extra.GetCountryList("YOUR-API-KEY");
-            return CountryList;
+            return m_api_extra.GetCountryList("YOUR-API-KEY");
         }
 
         public string[] getCountyList()
         {
-            string[] CountryList = m_api_extra.GetCountyList("YOUR-API-KEY");
-            return CountryList;
+            return m_api_extra.GetCountyList("YOUR-API-KEY");
         }
 
         public string getServerTime()
         {
-            string serverTime = m_api_extra.GetServerTime();
-            return serverTime;
+            return m_api_extra.GetServerTime();
         }
 
         public bool submitSelfSend(string strUsername, string strPassword, string strFileToUpload, string strPostalAddress, 
@@ -445,7 +442,7 @@ namespace ZalvaRo
                         // Removes the previously downloaded letterhead file before the new one
                         // replaces entry 0; a failed delete is ignored.
                         try
-                        { System.IO.FileInfo fi = new System.IO.FileInfo((string)DicLetterHeadDocsList[0]); fi.Delete(); }
+                        { System.IO.FileInfo fi = new System.IO.FileInfo(DicLetterHeadDocsList[0]); fi.Delete(); }
                         catch
                         { }
                         
