@@ -74,7 +74,6 @@ namespace ZalvaRo
             PdfReader reader = new PdfReader(inPDF);
             int n = reader.NumberOfPages;
 
-
             int fileSeq = 0;
             string outFile;
 

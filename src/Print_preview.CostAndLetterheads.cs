@@ -535,8 +535,8 @@ namespace ZalvaRo
             }
 
 
-            // When more records are queued than SLOW_FILING_QUEUE_LENGTH, ticks slow down: 6 s between
-            // 08:00 and 18:00, 2 s otherwise. A short queue files one record per second.
+            // When more records are queued than SLOW_FILING_QUEUE_LENGTH, ticks slow down: 6 s
+            // between 08:00 and 18:00, 2 s otherwise. A short queue files one record per second.
             if (xmlRecordCount > SLOW_FILING_QUEUE_LENGTH)
             {
                 if (serverTimeTemp >= serverTimeTemp.Date.AddHours(8) && serverTimeTemp <= serverTimeTemp.Date.AddHours(18))

@@ -518,9 +518,9 @@ namespace ZalvaRo
                             {
 
                                 #region SendToSelf
-                                // The self-send is tried at most once per run. bSelfSendAttempted is
-                                // set after the first attempt whether it worked or not, and later
-                                // items skip this block.
+                                // The self-send is tried at most once per run. bSelfSendAttempted
+                                // is set after the first attempt whether it worked or not, and
+                                // later items skip this block.
                                 if (bRequestedSendSelf && !bSelfSendAttempted)
                                 {
                                     bool bSelfSendOK = sendToSelf(txtUser.Text, txtPass.Text, mergedFileName, "pdmono=" + (rdoMonochrome.Checked ? "1" : "0") + (lHeadSelected ? lheadname : ""), (this.bIsPostcard || rdoSecond.Checked), (!this.bIsPostcard && rdoMonochrome.Checked),this.bIsPostcard);
